@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.Advertisements;
+using UnityEngine.UI;
+/// <summary>
+/// Holds no logic; Start and Update are empty.
+/// </summary>
+public class ADS : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Has no behaviour; Start and Update are empty.
+/// </summary>
+public class InventoryText : MonoBehaviour
+{
+    void Start()
+    {
+
+    }
+
+    
+    void Update()
+    {
+        
+    }
+}

@@ -1,0 +1,44 @@
+using UnityEngine;
+
+public class Resurce2 : MonoBehaviour
+{
+	public Transform Hero;
+
+	public Inventory inventory;
+
+	private Rigidbody RB;
+
+	private Transform tr;
+
+	private void Start()
+	{
+		tr = GetComponent<Transform>();
+		RB = GetComponent<Rigidbody>();
+	}
+
+	private void OnTriggerEnter(Collider other)
+	{
+		// Same as Resurce0 but adds 5 to 9 to resource slot 2.
+		if (other.gameObject.name == "Hero")
+		{
+			inventory.Resurs[2] += Random.Range(5, 10);
+			Object.Destroy(base.gameObject);
+		}
+	}
+
+	private void OnTriggerStay(Collider other)
+	{
+		// Pulls toward the hero inside PILESOS, as in Resurce0.
+		if (other.gameObject.name == "PILESOS")
+		{
+			if (Hero.localPosition.x > tr.localPosition.x)
+			{
+				RB.velocity = Vector3.right * 20f;
+			}
+			if (Hero.localPosition.x < tr.localPosition.x)
+			{
+				RB.velocity = Vector3.left * 20f;
+			}
+		}
+	}
+}

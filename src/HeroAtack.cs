@@ -431,7 +431,7 @@ public class HeroAtack : MonoBehaviour
 
 
         // Outside the tower the button follows the game state. In Interruption it loads the next
-        // level when the hero is near the door. In Preparation it fights, using id 5 or 6 for
+        // level when the hero is near the door. In Wave it fights, using id 5 or 6 for
         // ranged, below 5 for melee, and then tries a scroll.
         if (InTower == false)
         {
@@ -443,7 +443,7 @@ public class HeroAtack : MonoBehaviour
                 }
             }
 
-            if (enemySpawn.GS == EnemySpawn.GameStates.Preparation)
+            if (enemySpawn.GS == EnemySpawn.GameStates.Wave)
             {
                 if (inventory.InventoryCells[inventory.Equip - 1] == 5 || inventory.InventoryCells[inventory.Equip - 1] == 6)
                 {

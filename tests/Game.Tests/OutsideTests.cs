@@ -321,7 +321,7 @@ public class OutsideTests
     }
 
     [Fact]
-    public void TheCameraFollowsTheHero()
+    public void TheCamerasFollowTheHero()
     {
         Start();
         Hero.localPosition = new Vector3(100, -32, 0);
@@ -329,6 +329,13 @@ public class OutsideTests
         var camera = One("Main Camera").transform;
         Assert.InRange(camera.localPosition.x, 99f, 101f);
         Assert.Equal(0f, camera.localPosition.y, 3);
+
+        Start(1);
+        Hero.localPosition = new Vector3(105, 88, 0);
+        Do("wait 2");
+        camera = One("Main Camera").transform;
+        Assert.Equal(0f, camera.localPosition.x, 3);
+        Assert.InRange(camera.localPosition.y, 138f, 139.5f);
     }
 
     [Fact]

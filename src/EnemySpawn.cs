@@ -353,16 +353,16 @@ public class EnemySpawn: MonoBehaviour
     {   
         chanes[1] =  Random.Range(1, 100);
         if(chanes[1] < 50) {
-            spiderAtack.SpiderTypes = 1;
+            BigspiderAtack.BigSpiderTypes = 1;
         }
         else if (chanes[1] < 70) {
-            spiderAtack.SpiderTypes = 2;
+            BigspiderAtack.BigSpiderTypes = 2;
         }
         else if (chanes[1] < 90) {
-            spiderAtack.SpiderTypes = 3;
+            BigspiderAtack.BigSpiderTypes = 3;
         }
         else {
-            spiderAtack.SpiderTypes = 4;
+            BigspiderAtack.BigSpiderTypes = 4;
         }
         Spawntime[1] = 6f;
         Instantiate(Enemys[3], new Vector3(Random.Range(540, 538), 0f, SpawnZ[1]), Quaternion.identity);
@@ -521,18 +521,16 @@ public class EnemySpawn: MonoBehaviour
     {
         chanes[1] =  Random.Range(1, 100);
         if(chanes[1] < 50) {
-            // spawnRat sets the type on bigRatAtack and spawnBigRat on ratAtack, the reverse of
-            // what the method names suggest.
-            bigRatAtack.BigRatTypes = 1;
+            ratAtack.RatTypes = 1;
         }
         else if (chanes[1] < 70) {
-            bigRatAtack.BigRatTypes = 2;
+            ratAtack.RatTypes = 2;
         }
         else if (chanes[1] < 90) {
-            bigRatAtack.BigRatTypes = 3;
+            ratAtack.RatTypes = 3;
         }
         else {
-            bigRatAtack.BigRatTypes = 4;
+            ratAtack.RatTypes = 4;
         }
         Spawntime[1] = 2f;
         Instantiate(Enemys[10], new Vector3(Random.Range(540, 538), 0, SpawnZ[1]), Quaternion.identity);
@@ -544,16 +542,16 @@ public class EnemySpawn: MonoBehaviour
     {
         chanes[1] =  Random.Range(1, 100);
         if(chanes[1] < 50) {
-            ratAtack.RatTypes = 1;
+            bigRatAtack.BigRatTypes = 1;
         }
         else if (chanes[1] < 70) {
-            ratAtack.RatTypes = 2;
+            bigRatAtack.BigRatTypes = 2;
         }
         else if (chanes[1] < 90) {
-            ratAtack.RatTypes = 3;
+            bigRatAtack.BigRatTypes = 3;
         }
         else {
-            ratAtack.RatTypes = 4;
+            bigRatAtack.BigRatTypes = 4;
         }
         Spawntime[1] = 6f;
         Instantiate(Enemys[11], new Vector3(Random.Range(540, 538), 0f, SpawnZ[1]), Quaternion.identity);

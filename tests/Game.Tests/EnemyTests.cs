@@ -63,4 +63,20 @@ public class EnemyTests
         int drops = Engine.Named("WoodDorp(Clone)").Count + Engine.Named("MetalDorp(Clone)").Count + Engine.Named("EssensDrop(Clone)").Count;
         Assert.True(drops >= 1);
     }
+
+    [Fact]
+    public void SpidersAndRatsGetTheTypeTheirOwnSpawnRolled()
+    {
+        Start();
+        var spawn = Get<EnemySpawn>();
+        spawn.BigspiderAtack.BigSpiderTypes = 0;
+        spawn.ratAtack.RatTypes = 0;
+        spawn.bigRatAtack.BigRatTypes = 0;
+        Engine.Call(spawn, "spawnSpider");
+        Engine.Call(spawn, "spawnRat");
+        Engine.Call(spawn, "spawnBigRat");
+        Assert.InRange(One("Spider(Clone)").GetComponent<SpiderAtack>().BigSpiderTypes, 1, 4);
+        Assert.InRange(One("Rat(Clone)").GetComponent<ratAtack>().RatTypes, 1, 4);
+        Assert.InRange(One("BigRat(Clone)").GetComponent<BigRatAtack>().BigRatTypes, 1, 4);
+    }
 }

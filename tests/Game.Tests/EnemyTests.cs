@@ -79,4 +79,55 @@ public class EnemyTests
         Assert.InRange(One("Rat(Clone)").GetComponent<ratAtack>().RatTypes, 1, 4);
         Assert.InRange(One("BigRat(Clone)").GetComponent<BigRatAtack>().BigRatTypes, 1, 4);
     }
+
+    /// <summary>A spawned goblin made type 1: 160 hit points, kicked by every fourth hit.</summary>
+    static GameObject Goblin()
+    {
+        Do("Wave.OnMouseUpAsButton");
+        var spawn = Get<EnemySpawn>();
+        spawn.NeedFrom = new float[4];
+        Engine.Call(spawn, "spawnGB");
+        var goblin = One("Goblin(Clone)").GetComponent<gobinatack>();
+        goblin.GoblinTypes = 1;
+        goblin.Stat();
+        Do("wait 0.02");
+        return goblin.gameObject;
+    }
+
+    [Fact]
+    public void MeleeStunsAndEveryFourthHitKicksAwayFromTheHero()
+    {
+        Start();
+        var goblin = Goblin();
+        var body = goblin.GetComponent<Rigidbody>();
+        var animator = goblin.GetComponent<Animator>();
+        Do("touch Boxe0 Goblin(Clone)", "touch BoxCombo0 Goblin(Clone)", "HeroAtack.ClickOnAtack", "wait 0.3");
+        Assert.InRange(animator.GetInteger("Anim"), 1, 4);
+        Assert.Equal(3500f, body.force.y);
+        Do("wait 0.3");
+        Assert.InRange(animator.GetInteger("Anim"), 5, 8);
+        for (int i = 0; i < 3; i++) Do("HeroAtack.ClickOnAtack", "wait 0.6");
+        Assert.Equal(-2600f, body.force.x);
+        var hp = goblin.GetComponentInChildren<TextMesh>().text;
+        Do("HeroAtack.ClickOnAtack", "wait 0.6");
+        Assert.Equal(hp, goblin.GetComponentInChildren<TextMesh>().text);
+    }
+
+    [Fact]
+    public void FireBreathBurnsForAWhile()
+    {
+        Start();
+        var inventory = Get<Inventory>();
+        inventory.InventoryCells[0] = 13;
+        inventory.ScrollUse[2] = 1;
+        var goblin = Goblin();
+        var hp = goblin.GetComponentInChildren<TextMesh>();
+        int before = int.Parse(hp.text);
+        Do("touch FireBreth Goblin(Clone)", "HeroAtack.ClickOnAtack", "wait 0.5");
+        var flame = goblin.GetComponentInChildren<Berning>().GetComponent<SpriteRenderer>();
+        Assert.True(flame.enabled);
+        Assert.InRange(int.Parse(hp.text), before - 6, before - 2);
+        Do("wait 2");
+        Assert.False(flame.enabled);
+    }
 }

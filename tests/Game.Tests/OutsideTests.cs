@@ -83,6 +83,15 @@ public class OutsideTests
     }
 
     [Fact]
+    public void TheAttackButtonDoesNotFightBetweenWaves()
+    {
+        Start();
+        Do("HeroAtack.ClickOnAtack", "wait 0.4");
+        Assert.Equal(0, Get<HeroAtack>().ComboCounter[0]);
+        Assert.Equal(500f, Get<PlayerActions>().Hstats[3]);
+    }
+
+    [Fact]
     public void TheBowFiresItsThreeShotBoxesInTurn()
     {
         Start();
@@ -235,6 +244,18 @@ public class OutsideTests
         Assert.Equal(1000f, tower.HPTower);
         Assert.Equal(660f, tower.LoseScreen.localPosition.y);
         Assert.Equal(EnemySpawn.GameStates.Interruption, Get<EnemySpawn>().GS);
+    }
+
+    [Theory]
+    [InlineData(13, 10)]
+    [InlineData(7, 5)]
+    [InlineData(5, 1)]
+    public void RestartRollsBackToAWholeFive(int wave, int restartsAt)
+    {
+        Start(0, ("wavenum", (float)wave));
+        Get<Tower>().HPTower = 0;
+        Do("wait 0.02", "Wave.RestartB", "wait 1.1");
+        Assert.Equal(restartsAt, Get<Wave>().wavenum);
     }
 
     [Fact]

@@ -43,7 +43,7 @@ public static class Scenes
         return go;
     }
 
-    static Collider Box(string name, Transform parent, bool on, params Type[] types)
+    static BoxCollider Box(string name, Transform parent, bool on, params Type[] types)
     {
         var go = Make(name, parent, types);
         var collider = go.AddComponent<BoxCollider>();
@@ -66,9 +66,9 @@ public static class Scenes
             atack.Box[i] = Box("Boxe" + i, hero.transform, false);
             atack.ComboBox[i] = Box("BoxCombo" + i, hero.transform, false);
         }
-        atack.Shoot1 = (BoxCollider)Box("ShootBox", hero.transform, false);
-        atack.Shoot2 = (BoxCollider)Box("ShootBox2", hero.transform, false);
-        atack.Shoot3 = (BoxCollider)Box("ShootBox3", hero.transform, false);
+        atack.Shoot1 = Box("ShootBox", hero.transform, false);
+        atack.Shoot2 = Box("ShootBox2", hero.transform, false);
+        atack.Shoot3 = Box("ShootBox3", hero.transform, false);
         Box("PILESOS", hero.transform, true);
         string[] spells = { "Lighting", "Meteor", "FireBreth", "Wawe" };
         for (int i = 0; i < 4; i++)
@@ -95,17 +95,16 @@ public static class Scenes
         else camera.AddComponent<SmoothCamera>().target = hero.transform;
         hero.GetComponent<PlGO>().Door = Box("Tower", null, true);
         var templates = new List<GameObject>();
-        if (inTower) BuildTower(); else BuildOutside(templates);
+        if (inTower) Engine.Touch(hero, BuildTower()); else BuildOutside(templates);
 
         foreach (GameObject go in built.ToArray())
         {
             foreach (Component c in go.GetComponents<MonoBehaviour>())
             {
-                if (c is MonoBehaviour && c.GetType().Assembly == typeof(HeroAtack).Assembly) Wire(c);
+                if (c.GetType().Assembly == typeof(HeroAtack).Assembly) Wire(c);
             }
         }
         foreach (GameObject template in templates) Engine.Template(template);
-        if (inTower) Engine.Touch(hero, Engine.Named("TowerZone")[0]);
     }
 
     static void BuildOutside(List<GameObject> templates)
@@ -118,7 +117,7 @@ public static class Scenes
         var colliders = new BoxCollider[4];
         for (int i = 0; i < 4; i++)
         {
-            colliders[i] = (BoxCollider)Box(barricades[i], bild.transform, true, typeof(Animator));
+            colliders[i] = Box(barricades[i], bild.transform, true, typeof(Animator));
             bild.Bildings[i] = colliders[i].GetComponent<Animator>();
         }
         bild.wall = colliders[0];
@@ -149,9 +148,10 @@ public static class Scenes
         }
     }
 
-    static void BuildTower()
+    /// <summary>The inside's stations and doors; returns TowerZone, where the hero starts.</summary>
+    static GameObject BuildTower()
     {
-        Box("TowerZone", null, true);
+        var towerZone = Box("TowerZone", null, true).gameObject;
         Box("BlackSmith", null, true, typeof(Smith), typeof(Forge));
         Box("Carpenter", null, true, typeof(Carpenter), typeof(Builder));
         Make("BildStockabe", null, typeof(BildStockabe));
@@ -160,6 +160,7 @@ public static class Scenes
         Box("Dummy", null, true, typeof(Dummy));
         Box("DoorUp", null, true).gameObject.tag = "Doors";
         Box("DoorDown", null, true).gameObject.tag = "doorsLeft";
+        return towerZone;
     }
 
     /// <summary>

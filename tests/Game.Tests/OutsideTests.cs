@@ -339,6 +339,13 @@ public class OutsideTests
         tutorial.tutorialstage = 5;
         Do("Tutorial.TutorOpen");
         Assert.True(tutorial.tutorial);
+
+        Start(0, ("TStage", 4));
+        Do("wait 0.02");
+        Assert.False(Get<Tutorial>().tutorial);
+        Start(1, ("TStage", 4));
+        Do("wait 0.02");
+        Assert.StartsWith(" Now you are inside the tower", Get<Tutorial>().turotrialtext.text);
     }
 
     [Fact]

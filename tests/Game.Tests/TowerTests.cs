@@ -16,12 +16,14 @@ public class TowerTests
     public void TheDoorLeadsIntoTheTowerBetweenWavesAndOutAgain()
     {
         Start();
+        Get<Inventory>().Resurs[1] = 50;
         Do("touch Hero Tower", "wait 0.02");
         Assert.Same(Get<HeroAtack>().ButtonImages[7], Get<HeroAtack>().Act.sprite);
         Do("HeroAtack.ClickOnAtack", "wait 0.02");
         Assert.Single(Engine.Named("TowerZone"));
         Assert.Empty(Engine.Named("LevelZone"));
         Do("wait 0.04");
+        Assert.Equal(50, Get<Inventory>().Resurs[1]);
         Assert.True(Get<HeroAtack>().InTower);
         Do("touch Hero Tower", "wait 0.02", "HeroAtack.ClickOnAtack", "wait 0.9");
         Assert.Single(Engine.Named("TowerZone"));

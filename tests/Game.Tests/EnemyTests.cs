@@ -80,20 +80,6 @@ public class EnemyTests
         Assert.InRange(One("BigRat(Clone)").GetComponent<BigRatAtack>().BigRatTypes, 1, 4);
     }
 
-    /// <summary>A spawned goblin made type 1: 160 hit points, kicked by every fourth hit.</summary>
-    static GameObject Goblin()
-    {
-        Do("Wave.OnMouseUpAsButton");
-        var spawn = Get<EnemySpawn>();
-        spawn.NeedFrom = new float[4];
-        Engine.Call(spawn, "spawnGB");
-        var goblin = One("Goblin(Clone)").GetComponent<gobinatack>();
-        goblin.GoblinTypes = 1;
-        goblin.Stat();
-        Do("wait 0.02");
-        return goblin.gameObject;
-    }
-
     [Fact]
     public void MeleeStunsAndEveryFourthHitKicksAwayFromTheHero()
     {

@@ -65,10 +65,7 @@ public class OutsideTests
     public void MeleeHitsAnEnemyAndTheThirdSwingRushes()
     {
         Start();
-        Do("Wave.OnMouseUpAsButton");
-        Engine.Call(Get<EnemySpawn>(), "spawnGB");
-        Engine.Frame();
-        var hp = One("Goblin(Clone)").GetComponentInChildren<TextMesh>();
+        var hp = Goblin().GetComponentInChildren<TextMesh>();
         int before = int.Parse(hp.text);
         Do("touch Boxe0 Goblin(Clone)", "HeroAtack.ClickOnAtack");
         var atack = Get<HeroAtack>();

@@ -34,4 +34,18 @@ static class Play
     public static GameObject One(string name) => Engine.Named(name)[0];
 
     public static Transform Hero => One("Hero").transform;
+
+    /// <summary>A wave begun and one goblin spawned, made type 1: 160 hit points, kicked by every fourth hit.</summary>
+    public static GameObject Goblin()
+    {
+        Do("Wave.OnMouseUpAsButton");
+        var spawn = Get<EnemySpawn>();
+        spawn.NeedFrom = new float[4];
+        Engine.Call(spawn, "spawnGB");
+        var goblin = One("Goblin(Clone)").GetComponent<gobinatack>();
+        goblin.GoblinTypes = 1;
+        goblin.Stat();
+        Do("wait 0.02");
+        return goblin.gameObject;
+    }
 }

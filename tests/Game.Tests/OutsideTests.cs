@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
@@ -398,5 +399,34 @@ public class OutsideTests
         Get<EnemySpawn>().Enemysalive = 0;
         Do("wait 0.04");
         Assert.Same(hero.Interupl, music.played);
+    }
+
+    [Fact]
+    public void TheHostPlaysASessionFromAFileAndSavesIt()
+    {
+        Start();
+        PlayerPrefs.DeleteAll();
+        string session = Path.GetTempFileName(), saved = Path.GetTempFileName();
+        File.WriteAllLines(session, new[] { "# a session", "Tutorial.CompliteTutorial", "", "Wave.OnMouseUpAsButton", "wait 0.1", "show EnemySpawn.GS", "show Wave.NeedFrom", "fly away" });
+        var output = new StringWriter();
+        var console = System.Console.Out;
+        System.Environment.SetEnvironmentVariable("PLAYERPREFS", saved);
+        try
+        {
+            System.Console.SetOut(output);
+            Program.Main(new[] { session });
+        }
+        finally
+        {
+            System.Console.SetOut(console);
+            System.Environment.SetEnvironmentVariable("PLAYERPREFS", null);
+        }
+        string[] lines = output.ToString().Split('\n');
+        Assert.Contains("EnemySpawn.GS = Wave", lines);
+        Assert.Contains("Wave has no field NeedFrom", lines);
+        Assert.Contains("unknown command: fly away", lines);
+        Assert.Contains("TStage=2", File.ReadAllLines(saved));
+        File.Delete(session);
+        File.Delete(saved);
     }
 }

@@ -31,7 +31,6 @@ namespace UnityEngine
     {
         public string tag = "Untagged";
         public bool activeSelf = true;
-        internal bool template;
         internal readonly List<Component> components = new List<Component>();
 
         public Transform transform { get; private set; }

@@ -104,6 +104,7 @@ public static class Scenes
                 if (c.GetType().Assembly == typeof(HeroAtack).Assembly) Wire(c);
             }
         }
+        hero.GetComponent<AudioSource>().clip = hero.GetComponent<PlayerActions>().Interupl;
         foreach (GameObject template in templates) Engine.Template(template);
     }
 

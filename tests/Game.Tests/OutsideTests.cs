@@ -394,6 +394,7 @@ public class OutsideTests
         Start();
         var hero = Get<PlayerActions>();
         var music = hero.GetComponent<AudioSource>();
+        Assert.Same(hero.Interupl, music.played);
         Do("Wave.OnMouseUpAsButton", "wait 0.02");
         Assert.Same(hero.Wave, music.played);
         Get<EnemySpawn>().Enemysalive = 0;
@@ -407,7 +408,7 @@ public class OutsideTests
         Start();
         PlayerPrefs.DeleteAll();
         string session = Path.GetTempFileName(), saved = Path.GetTempFileName();
-        File.WriteAllLines(session, new[] { "# a session", "Tutorial.CompliteTutorial", "", "Wave.OnMouseUpAsButton", "wait 0.1", "show EnemySpawn.GS", "show Wave.NeedFrom", "fly away" });
+        File.WriteAllLines(session, new[] { "ButtonsScript.ButtonDown", "# a session", "Tutorial.CompliteTutorial", "", "Wave.OnMouseUpAsButton", "wait 0.1", "show EnemySpawn.GS", "show Wave.NeedFrom", "fly away" });
         var output = new StringWriter();
         var console = System.Console.Out;
         System.Environment.SetEnvironmentVariable("PLAYERPREFS", saved);

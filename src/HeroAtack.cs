@@ -348,7 +348,6 @@ public class HeroAtack : MonoBehaviour
             inventory.ScrollRR[2] = 40 + (inventory.UpDur[6] * 10);
             inventory.ScrollDamage[2] = 50 + (inventory.UpBonus[6] * 10);
             SpellColldown[2] = 10;
-            PlayerPrefs.SetInt("ScrollUse" + 2, inventory.ScrollUse[2]);
 
             // Uses are spent only while some remain. The damage box is always switched off again
             // 0.1 s later.
@@ -363,6 +362,7 @@ public class HeroAtack : MonoBehaviour
 
                 inventory.ScrollUse[2]--;
             }
+            PlayerPrefs.SetInt("ScrollUse" + 2, inventory.ScrollUse[2]);
             Invoke("FireBrethOFF", 0.1f);
         }
     }

@@ -267,8 +267,7 @@ public class PlayerActions : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Speed and punch are divided by 1.5 and 4 but multiplied back by 1.5 each time, so every
-	/// low-stamina cycle leaves punch force lower than before.
+	/// Gives back the speed and punch that StaminLow divided by 1.5 and 4.
 	/// </summary>
 	private void StaminNorm()
 	{
@@ -276,7 +275,7 @@ public class PlayerActions : MonoBehaviour
 		{
 			Hstats[0] *= 1.5f;
 			HeroDamage *= 1.5f;
-			Hstats[2] *= 1.5f;
+			Hstats[2] *= 4f;
 			More0S = false;
 		}
 	}

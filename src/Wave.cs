@@ -24,7 +24,7 @@ public class Wave : MonoBehaviour {
         {
             wavenum = 1;
         }
-        FirstVaveinGame = PlayerPrefs.GetInt("FirstVaveinGame");
+        FirstVaveinGame = PlayerPrefs.GetInt("FirstVaveinGame", 1);
 	}
 
     public void RestartAds() {

@@ -35,8 +35,10 @@ namespace UnityEngine
         public static float GetFloat(string key) =>
             Values.TryGetValue(key, out string v) && float.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : 0f;
 
-        public static int GetInt(string key) =>
-            Values.TryGetValue(key, out string v) && int.TryParse(v, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i) ? i : 0;
+        public static int GetInt(string key) => GetInt(key, 0);
+
+        public static int GetInt(string key, int defaultValue) =>
+            Values.TryGetValue(key, out string v) && int.TryParse(v, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i) ? i : defaultValue;
 
         public static void SetFloat(string key, float value) => Values[key] = value.ToString("R", CultureInfo.InvariantCulture);
 

@@ -43,6 +43,7 @@ public class OutsideTests
         Assert.Equal(60f, hero.Hstats[0], 3);
         Assert.InRange(hero.Hstats[3], 30f, 40f);
         Assert.Equal(hero.Hstats[3], hero.StaminBar.localScale.x);
+        Assert.Equal(1f, hero.Hstats[2]);
     }
 
     [Fact]
@@ -117,9 +118,10 @@ public class OutsideTests
             var inventory = Get<Inventory>();
             var atack = Get<HeroAtack>();
             inventory.InventoryCells[0] = 11 + i;
-            inventory.ScrollUse[i] = 1;
+            inventory.ScrollUse[i] = 2;
             Do("Wave.OnMouseUpAsButton", "wait 0.02", "HeroAtack.ClickOnAtack", "wait 0.12");
-            Assert.Equal(0, inventory.ScrollUse[i]);
+            Assert.Equal(1, inventory.ScrollUse[i]);
+            Assert.Equal(1, PlayerPrefs.GetInt("ScrollUse" + i));
             Assert.True(atack.SpellColldown[i] > 9);
             if (i == 0)
             {
@@ -334,6 +336,14 @@ public class OutsideTests
         Assert.Equal(3, PlayerPrefs.GetInt("TStage"));
         Do("Tutorial.TutorOpen");
         Assert.False(tutorial.tutorial);
+        Do("Wave.OnMouseUpAsButton");
+        Get<EnemySpawn>().Enemysalive = 0;
+        Do("wait 0.1");
+        Assert.StartsWith("Now go to the door", tutorial.turotrialtext.text);
+        Assert.Equal(0f, Time.timeScale);
+        Do("Tutorial.CompliteTutorial", "wait 0.04");
+        Assert.Equal(4, PlayerPrefs.GetInt("TStage"));
+        Assert.False(tutorial.tutorialUI.activeSelf);
         tutorial.tutorialstage = 5;
         Do("Tutorial.TutorOpen");
         Assert.True(tutorial.tutorial);

@@ -14,6 +14,7 @@ static class Play
         Advertisement.Ready = false;
         PlayerPrefs.DeleteAll();
         PlayerPrefs.SetInt("TStage", 9);
+        PlayerPrefs.SetInt("FirstVaveinGame", 0);
         foreach (var (key, value) in saved)
         {
             if (value is int number) PlayerPrefs.SetInt(key, number); else PlayerPrefs.SetFloat(key, (float)value);

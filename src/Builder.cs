@@ -133,7 +133,7 @@ public class Builder : MonoBehaviour {
 
     public void Repair1()
     {
-        if (inventory.Resurs[0] >= ((bildStockBald.MAXHP[0] * 2 - bildStockBald.HP[0] - bildStockBald.HP[1]) / 8) && (bildStockBald.MAXHP[0] * 2 - bildStockBald.HP[0] - bildStockBald.HP[1]) / 8 != 0)
+        if (inventory.Resurs[0] >= ((bildStockBald.MAXHP[0] * 2 - bildStockBald.HP[0] - bildStockBald.HP[1]) / 8) && (bildStockBald.MAXHP[0] * 2 - bildStockBald.HP[0] - bildStockBald.HP[1]) / 8 > 0)
         {
             inventory.Resurs[0] -= (bildStockBald.MAXHP[0] * 2 - bildStockBald.HP[0] - bildStockBald.HP[1]) / 8;
             bildStockBald.HP[0] = bildStockBald.MAXHP[0];
@@ -145,7 +145,7 @@ public class Builder : MonoBehaviour {
 
     public void Repair2()
     {
-        if (inventory.Resurs[0] >= ((bildStockBald.MAXHP[1] * 2 - bildStockBald.HP[2] - bildStockBald.HP[3]) / 8) && ((bildStockBald.MAXHP[1] * 2 - bildStockBald.HP[2] - bildStockBald.HP[3]) / 8) != 0)
+        if (inventory.Resurs[0] >= ((bildStockBald.MAXHP[1] * 2 - bildStockBald.HP[2] - bildStockBald.HP[3]) / 8) && ((bildStockBald.MAXHP[1] * 2 - bildStockBald.HP[2] - bildStockBald.HP[3]) / 8) > 0)
         {
             inventory.Resurs[0] -= (bildStockBald.MAXHP[1] * 2 - bildStockBald.HP[2] - bildStockBald.HP[3]) / 8;
             bildStockBald.HP[2] = bildStockBald.MAXHP[1];

@@ -167,6 +167,9 @@ public class TowerTests
         Assert.True(builder.LockGO[4].activeSelf);
         Assert.False(builder.LockGO[0].activeSelf);
         Assert.Equal(120, inventory.Resurs[0]);
+        Do("Builder.Repair1");
+        Assert.Equal(120, inventory.Resurs[0]);
+        Assert.Equal(240, bild.HP[0]);
         bild.HP[0] = 10;
         bild.HP[1] = 30;
         Do("Builder.Repair1");

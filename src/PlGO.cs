@@ -10,13 +10,21 @@ public class PlGO : MonoBehaviour
     public Jump Jump;
     public RunLeft RunLeft;
     /// <summary>
-    /// The parameter hides the Door field. Any staying collider sets NearDoor, and nothing here
-    /// sets it back to false.
+    /// NearDoor is true while the hero stays in the Door collider, and false again once he leaves it.
     /// </summary>
-    private void OnTriggerStay(Collider Door)
+    private void OnTriggerStay(Collider col)
     {
-        NearDoor = true;
-
+        if (col == Door)
+        {
+            NearDoor = true;
+        }
+    }
+    private void OnTriggerExit(Collider col)
+    {
+        if (col == Door)
+        {
+            NearDoor = false;
+        }
     }
     /// <summary>
     /// Button flags are polled in FixedUpdate, so movement and jump run each physics step while a

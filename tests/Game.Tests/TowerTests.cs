@@ -22,6 +22,7 @@ public class TowerTests
         Do("HeroAtack.ClickOnAtack", "wait 0.02");
         Assert.Single(Engine.Named("TowerZone"));
         Assert.Empty(Engine.Named("LevelZone"));
+        Assert.False(Get<PlGO>().NearDoor);
         Do("wait 0.04");
         Assert.Equal(50, Get<Inventory>().Resurs[1]);
         Assert.True(Get<HeroAtack>().InTower);
@@ -38,6 +39,9 @@ public class TowerTests
         Start();
         Do("Wave.OnMouseUpAsButton", "touch Hero Tower", "wait 0.02", "HeroAtack.ClickOnAtack", "wait 0.1");
         Assert.Single(Engine.Named("LevelZone"));
+        Assert.True(Get<PlGO>().NearDoor);
+        Do("leave Hero Tower", "wait 0.02");
+        Assert.False(Get<PlGO>().NearDoor);
     }
 
     [Fact]

@@ -182,17 +182,17 @@ public class Brew : MonoBehaviour
             UpBonusT[i].text = "+" + inventory.UpBonus[i];
             UpDurT[i].text = "+" + inventory.UpDur[i];
             UpUseT[i].text = "+" + inventory.UpUse[i];
-            if (inventory.Resurs[2] <= Need[i + 16])
+            if (inventory.Resurs[2] < Need[i + 16])
             {
                 UpButT[i].color = new Color(0.8f, 0, 0);
             }
             else UpButT[i].color = new Color(0.31f, 0.216f, 0.118f);
-            if (inventory.Resurs[2] <= Need[i])
+            if (inventory.Resurs[2] < Need[i])
             {
                 CraftButT[i].color = new Color(0.8f, 0, 0);
             }
             else CraftButT[i].color = new Color(0.31f, 0.216f, 0.118f);
-            if (inventory.Resurs[2] <= Need[i + 8])
+            if (inventory.Resurs[2] < Need[i + 8])
             {
                 RefrechButT[i].color = new Color(0.8f, 0, 0);
             }
@@ -247,7 +247,7 @@ public class Brew : MonoBehaviour
                     {
                         PotionBrewed[WhatBrew] = 1;
                         inventory.InventoryCells[i * 3 + n] = WhatBrew + 7;
-                        inventory.PotionUse[WhatBrew] = 1 + inventory.UpBonus[WhatBrew];
+                        inventory.PotionUse[WhatBrew] = 1 + inventory.UpUse[WhatBrew];
                         PlayerPrefs.SetInt("PoUse" + WhatBrew, inventory.PotionUse[WhatBrew]);
                         PlayerPrefs.SetInt("DamagePotion" + WhatBrew, PotionBrewed[WhatBrew]);
                     }
@@ -260,7 +260,7 @@ public class Brew : MonoBehaviour
             if (PotionBrewed[WhatBrew] == 0)
             {
                 PotionBrewed[WhatBrew] = 1;
-                inventory.PotionUse[WhatBrew] = 1 + inventory.UpBonus[WhatBrew];
+                inventory.PotionUse[WhatBrew] = 1 + inventory.UpUse[WhatBrew];
                 PlayerPrefs.SetInt("PoUse" + WhatBrew, inventory.PotionUse[WhatBrew]);
                 PlayerPrefs.SetInt("DamagePotion" + WhatBrew, PotionBrewed[WhatBrew]);
                 Debug.Log("NOslots");
@@ -281,6 +281,7 @@ public class Brew : MonoBehaviour
                     {
                         inventory.InventoryCells[i * 3 + n] = WhatWrite + 11;
                         ScrollWrited[WhatWrite] = 1;
+                        inventory.ScrollUse[WhatWrite] = 1 + inventory.UpUse[WhatWrite + 4];
                         PlayerPrefs.SetInt("ScrollUse" + WhatWrite, inventory.ScrollUse[WhatWrite]);
                         PlayerPrefs.SetInt("ScrolWriteed" + WhatWrite, ScrollWrited[WhatWrite]);
                     }
@@ -291,6 +292,7 @@ public class Brew : MonoBehaviour
             if (ScrollWrited[WhatWrite] == 0)
             {
                 ScrollWrited[WhatWrite] = 1;
+                inventory.ScrollUse[WhatWrite] = 1 + inventory.UpUse[WhatWrite + 4];
                 PlayerPrefs.SetInt("ScrollUse" + WhatWrite, inventory.ScrollUse[WhatWrite]);
                 PlayerPrefs.SetInt("ScrolWriteed" + WhatWrite, ScrollWrited[WhatWrite]);
                 Debug.Log("NOslots");

@@ -115,7 +115,7 @@ public class TowerTests
     [Fact]
     public void TheMageBrewsWritesRefillsAndUpgradesForEssence()
     {
-        At("Mage");
+        At("Mage", ("UpUse0", 2), ("UpUse4", 1));
         var mage = Get<Mage>();
         Do("Mage.Brew", "Mage.NextPage");
         Assert.Equal(2000f, mage.MageScreen.localPosition.x);
@@ -132,19 +132,22 @@ public class TowerTests
         Do("Brew.PoSpeed");
         Assert.Equal(1, brew.PotionBrewed[0]);
         Assert.Equal(7f, inventory.InventoryCells[1]);
-        Assert.Equal(1, inventory.PotionUse[0]);
+        Assert.Equal(3, inventory.PotionUse[0]);
         Do("Brew.Sc0");
         Assert.Equal(1, brew.ScrollWrited[0]);
         Assert.Equal(11f, inventory.InventoryCells[2]);
         Assert.Equal(40, inventory.Resurs[2]);
+        Assert.Equal(2, inventory.ScrollUse[0]);
+        Assert.Equal(2, PlayerPrefs.GetInt("ScrollUse0"));
         Do("Brew.RefScroll0");
-        Assert.Equal(1, inventory.ScrollUse[0]);
-        Assert.Equal(30, inventory.Resurs[2]);
+        Assert.Equal(40, inventory.Resurs[2]);
+        inventory.ScrollUse[0] = 0;
         Do("Brew.RefScroll0");
+        Assert.Equal(2, inventory.ScrollUse[0]);
         Assert.Equal(30, inventory.Resurs[2]);
         Do("Brew.UpgRead0");
         Assert.Equal(2, inventory.ItemsLevel[6]);
-        Assert.Equal(1, inventory.UpBonus[0] + inventory.UpDur[0] + inventory.UpUse[0]);
+        Assert.Equal(3, inventory.UpBonus[0] + inventory.UpDur[0] + inventory.UpUse[0]);
         Assert.Equal(0, inventory.Resurs[2]);
     }
 

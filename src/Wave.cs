@@ -215,10 +215,10 @@ public class Wave : MonoBehaviour {
         }
         else if (wavenum % 4 == 0)
         {
-            EnemySpawn.NeedFrom[0] = 4 + (wavenum - 0) / 4 * 3 + 3;
-            EnemySpawn.NeedFrom[1] = 4 + (wavenum - 0) / 4 * 3 + 3;
-            EnemySpawn.NeedFrom[2] = 4 + (wavenum - 0) / 4 * 3;
-            EnemySpawn.NeedFrom[3] = 4 + (wavenum - 0) / 4 * 3;
+            EnemySpawn.NeedFrom[0] = 4 + (wavenum - 4) / 4 * 3 + 3;
+            EnemySpawn.NeedFrom[1] = 4 + (wavenum - 4) / 4 * 3 + 3;
+            EnemySpawn.NeedFrom[2] = 4 + (wavenum - 4) / 4 * 3;
+            EnemySpawn.NeedFrom[3] = 4 + (wavenum - 4) / 4 * 3;
         }
 
     }

@@ -197,7 +197,7 @@ public class OutsideTests
     [InlineData(9, new float[] { 10, 10, 10, 7 })]
     [InlineData(10, new float[] { 10, 10, 10, 10 })]
     [InlineData(11, new float[] { 13, 10, 10, 10 })]
-    [InlineData(12, new float[] { 16, 16, 13, 13 })]
+    [InlineData(12, new float[] { 13, 13, 10, 10 })]
     public void LaterWavesGrowEachChannelByThreeEveryFourWaves(int wave, float[] need)
     {
         Start();

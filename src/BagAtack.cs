@@ -417,9 +417,9 @@ public class BagAtack : MonoBehaviour {
 		RBgoblin.constraints = RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY;
 		DropRes(0);
 		Enemydies = true;
-		// Experience is added after 1 s, the same delay as destruction, and saved to PlayerPrefs
+		// Experience is added after 0.9 s, before destruction at 1 s, and saved to PlayerPrefs
 		// so it persists between sessions.
-		Invoke("AddEXP",1f);
+		Invoke("AddEXP",0.9f);
 		Destroy(gameObject,1f);
         Onetime--;
            // The spawner's alive counter is decremented here, so it must not run twice for one

@@ -474,9 +474,9 @@ public class BatAtack : MonoBehaviour {
 		RBgoblin.constraints = RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY;
 		DropRes(0);
 		Enemydies = true;
-		// EXP is granted after 1 s, before the object is destroyed at 1.0 s, and is saved to
+		// EXP is granted after 0.9 s, before the object is destroyed at 1.0 s, and is saved to
 		// PlayerPrefs at once.
-		Invoke ("AddEXP", 1f);
+		Invoke ("AddEXP", 0.9f);
 		Destroy(gameObject, 1.0f);
 		Onetime -= 1;
 		EnemySpawn.Enemysalive -= 1;

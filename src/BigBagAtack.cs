@@ -436,9 +436,9 @@ public class BigBagAtack : MonoBehaviour {
 		RBgoblin.constraints = RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY;
 		DropRes (0);
 		Enemydies = true;
-		// EXP is added 1 s after death, and the object is destroyed after the same 1 s delay. Type
+		// EXP is added 0.9 s after death, before the object is destroyed at 1 s. Type
 		// 4 gives 20 EXP and other types give 10. The new total is saved to PlayerPrefs.
-		Invoke ("AddEXP", 1f);
+		Invoke ("AddEXP", 0.9f);
 		Destroy (gameObject, 1);
 		Onetime--;
 		EnemySpawn.Enemysalive--;

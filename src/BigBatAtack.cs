@@ -605,9 +605,9 @@ public class BigBatAtack : MonoBehaviour
         RBgoblin.constraints = RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY;
         DropRes(0f);
         Enemydies  = true;
-            Invoke("AddEXP", 1);
-        // The object is kept for 1 s so the death animation can play. AddEXP is timed to the same
-        // second.
+            Invoke("AddEXP", 0.9f);
+        // The object is kept for 1 s so the death animation can play. AddEXP comes just before,
+        // at 0.9 s.
         Destroy(gameObject, 1f);
 	    Onetime--;
         EnemySpawn.Enemysalive--;		        

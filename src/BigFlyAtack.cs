@@ -657,9 +657,9 @@ if (TRgoblin.localPosition.x > BehindePlace)
         DropRes(0);
 
         Enemydies = true;
-        // Experience is added when the object is destroyed, 1 s later. Type 4 gives 20 and the
+        // Experience is added 0.9 s later, before the object is destroyed at 1 s. Type 4 gives 20 and the
         // others give 10. The total is saved to PlayerPrefs each time.
-        Invoke("AddEXP", 1);
+        Invoke("AddEXP", 0.9f);
         Destroy(gameObject, 1);
         Onetime--;
         EnemySpawn.Enemysalive--;

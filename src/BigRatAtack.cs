@@ -536,9 +536,9 @@ public class BigRatAtack : MonoBehaviour
     {
         DropRes(0);
         Enemydies= true;
-        // Experience is granted after the same two-second delay as Destroy. Both are scheduled on
-        // this object, so the EXP call runs only if it fires before destruction.
-        Invoke("AddEXP", 2);
+        // Experience is granted after 1.9 s. Both are scheduled on this object, so the EXP call
+        // comes before the two-second Destroy, which would cancel it.
+        Invoke("AddEXP", 1.9f);
         Destroy(gameObject, 2f);
         Onetime--;
         // The spawner's alive count drops once per rat, and only because Enemydies stops Death

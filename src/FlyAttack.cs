@@ -602,9 +602,9 @@ public class FlyAttack : MonoBehaviour {
         RBgoblin.constraints = RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY;
         DropRes(0);
         Enemydies = true;
-        // Experience is added after 1 s, the same delay as Destroy. Type 4 gives 10 and the others
+        // Experience is added after 0.9 s, before the Destroy at 1 s. Type 4 gives 10 and the others
         // give 5, and the total is saved to PlayerPrefs under "EXP".
-        Invoke("AddEXP", 1f);
+        Invoke("AddEXP", 0.9f);
         Destroy(this.gameObject, 1f);
         Onetime--;
         EnemySpawn.Enemysalive--;

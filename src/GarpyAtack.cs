@@ -301,9 +301,9 @@ public class GarpyAtack : MonoBehaviour
         RBgoblin.constraints = RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY;
         DropRes(0);
         Enemydies = true;
-        // Experience is granted one second later, just before the object is destroyed; type 4
+        // Experience is granted 0.9 s later, just before the object is destroyed; type 4
         // gives 10, others 5, and the total is saved to PlayerPrefs.
-        Invoke("AddEXP", 1);
+        Invoke("AddEXP", 0.9f);
         Destroy(gameObject, 1);
         Onetime--;
         EnemySpawn.Enemysalive--;

@@ -603,10 +603,9 @@ using System;
         {
             DropRes(0);
             Enemydies = true;
-            // Experience is awarded at 2 s, the same delay as Destroy. Invoke is not run on a
-            // destroyed object, so the order of the two at equal times decides whether EXP is
-            // added.
-            Invoke("AddEXP", 2);
+            // Experience is awarded at 1.9 s, before the Destroy at 2 s: Invoke is not run on a
+            // destroyed object.
+            Invoke("AddEXP", 1.9f);
             Destroy(gameObject, 2);
             Onetime -= 1;
             // The spawner's live count drops at the moment of death, not on destroy, so the next

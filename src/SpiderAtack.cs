@@ -607,9 +607,9 @@ public class SpiderAtack : MonoBehaviour
 		DropRes(0);
 
 		Enemydies = true;
-        // AddEXP must fire before Destroy at the same 2 s delay, otherwise EXP is lost; keep the
-        // Invoke delay no larger than the Destroy delay.
-        Invoke("AddEXP", 2f);
+        // AddEXP must fire before the Destroy at 2 s, otherwise EXP is lost; keep the
+        // Invoke delay smaller than the Destroy delay.
+        Invoke("AddEXP", 1.9f);
 		Destroy(gameObject, 2);
 		Onetime -= 1;
         EnemySpawn.Enemysalive -= 1;

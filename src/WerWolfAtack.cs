@@ -444,7 +444,7 @@ void Punch()
 	{
 		DropRes (0);	
 		Enemydies = true; 
-		Invoke ("AddEXP", 2);
+		Invoke ("AddEXP", 1.9f);
 		Destroy (this.gameObject, 2);
 		Onetime -= 1;	
 		EnemySpawn.Enemysalive--;	

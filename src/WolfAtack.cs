@@ -469,9 +469,9 @@ public class WolfAtack : MonoBehaviour {
     {
         DropRes(0);
         Enemydies = true;
-        // Experience is granted after 2 s, together with the destroy delay, and saved to
+        // Experience is granted after 1.9 s, before the destroy at 2 s, and saved to
         // PlayerPrefs under "EXP" each time.
-        Invoke("AddEXP", 2);
+        Invoke("AddEXP", 1.9f);
         Destroy(gameObject, 2f);
         Onetime--;
         // The spawn counter drops at death, not when the object is destroyed 2 s later.

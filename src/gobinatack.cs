@@ -497,8 +497,8 @@ public class gobinatack : MonoBehaviour
     void Death() {
         DropRes(0);
         Enemydie = true;
-        // Experience is added after 2 s, the same delay as the Destroy, and saved right away.
-        Invoke("AddEXP", 2);
+        // Experience is added after 1.9 s, before the Destroy at 2 s, and saved right away.
+        Invoke("AddEXP", 1.9f);
         Destroy (gameObject,2.0f);
         Onetime--;
         // Wave ends when this reaches zero.

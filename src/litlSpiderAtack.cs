@@ -516,7 +516,7 @@ public class litlSpiderAtack : MonoBehaviour {
     {
         DropRes(0);
         Enemydies = true;
-        Invoke("AddEXP", 2);
+        Invoke("AddEXP", 1.9f);
         Destroy(gameObject, 2);
         Onetime--;
 

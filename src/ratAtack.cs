@@ -611,7 +611,7 @@ public class ratAtack : MonoBehaviour
     {
         DropRes(0);
         Enemydies = true;
-        Invoke("AddEXP", 2f);
+        Invoke("AddEXP", 1.9f);
         Destroy(gameObject, 2f);
         Onetime -= 1;
         EnemySpawn.Enemysalive -= 1;

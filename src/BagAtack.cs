@@ -201,8 +201,8 @@ public class BagAtack : MonoBehaviour {
 		}else{
 			if(TRgoblin.localPosition.x > BehindePlace){Kinematic = false;}
 		}
-		// The body is made kinematic for 0.1 s and then released by K; while Kinematic stays false
-		// this repeats every frame, so physics is frozen in short pulses.
+		// The body is made kinematic and K is queued to release it; while Kinematic stays false
+		// this repeats every frame, and the PauseKinematic check below releases it the same frame.
 		if(Kinematic == false){RBgoblin.isKinematic = true;Invoke("K",0.1f);}
 		// The Stan child component is looked up every frame; a missing child would throw here
 		// before any movement logic runs.
@@ -223,7 +223,6 @@ public class BagAtack : MonoBehaviour {
 		}
 		if(playerActions.PauseKinematic == true){
 			RBgoblin.isKinematic = false;
-			playerActions.PauseKinematic = false;
 		}
 		if(BERNtime > 0){//   Bern  //
 			gameObject.GetComponentInChildren<Berning>().Berns();

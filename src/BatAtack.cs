@@ -269,7 +269,6 @@ public class BatAtack : MonoBehaviour {
 
 		if (playerActions.PauseKinematic==true) {
 			RBgoblin.isKinematic=false;
-			playerActions.PauseKinematic=false;
 		}
 
 		if (BERNtime>0) {

@@ -238,11 +238,10 @@ public class BigBagAtack : MonoBehaviour {
 		} else {
 			NormalCurs = -1;
 		}
-		// PauseKinematic is a one-shot flag on the player side. The first enemy that reads it
-		// clears it, so other enemies may not see it in the same frame.
+		// PauseKinematic is a flag on the player side, shared by all enemies: each one that reads
+		// it releases its own body and leaves the flag for the others.
 		if (playerActions.PauseKinematic) {
 			RBgoblin.isKinematic = false;
-			playerActions.PauseKinematic = false;
 		}
 		if (BERNtime > 0) {
 			gameObject.GetComponentInChildren<Berning> ().Berns ();

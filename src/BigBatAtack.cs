@@ -283,9 +283,9 @@ public class BigBatAtack : MonoBehaviour
                 Kinematic = false;
             }
         }
-        // The body goes kinematic for one frame, then K restores physics 0.1 s later. This cancels
-        // leftover velocity when the bat reaches its stop line. Because it runs every frame while
-        // Kinematic is false, K is invoked again and again.
+        // The body goes kinematic, and the PauseKinematic check below restores physics the same
+        // frame, before any velocity is set. Because it runs every frame while Kinematic is false,
+        // K is invoked again and again.
         if(Kinematic == false)
         {
             RBgoblin.isKinematic = true;
@@ -319,12 +319,11 @@ public class BigBatAtack : MonoBehaviour
         }else{
             NormalCurs = -1;
         }
-        // This shared flag is consumed by the first bat to read it and cleared, so other bats do
-        // not see it in the same frame.
+        // This shared flag is read, not cleared, by every bat, so each one releases its own
+        // body.
         if (playerActions.PauseKinematic == true)
         {
             RBgoblin.isKinematic = false;
-            playerActions.PauseKinematic = false;
         }
         // While burning, the bat turns back and forth in 1.5 s cycles instead of walking normally.
         // In the last 0.1 s it faces forward at 1.3x speed so it leaves the burn heading toward

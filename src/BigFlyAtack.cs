@@ -351,7 +351,6 @@ if (TRgoblin.localPosition.x > BehindePlace)
          if (playerActions.PauseKinematic==true)
         {
             RBgoblin.isKinematic = false;
-            playerActions.PauseKinematic = false;
         }
 
 

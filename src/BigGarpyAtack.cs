@@ -242,7 +242,6 @@ public class BigGarpyAtack : MonoBehaviour {
 		}
 		if (playerActions.PauseKinematic) {
 			RBgoblin.isKinematic = false;
-			playerActions.PauseKinematic=false;
         }
 		if (BERNtime > 0) {
 			gameObject.GetComponentInChildren<Berning>().Berns();

@@ -245,12 +245,11 @@ public class BigRatAtack : MonoBehaviour
         {
             NormalCurs = -1;
         }
-        // The rat consumes the pause flag and clears it, so only one enemy reacts each time it is
-        // raised.
+        // The rat reads the shared pause flag without clearing it, so every enemy reacts while it
+        // is raised.
         if (playerActions.PauseKinematic == true)
         {
             RBgoblin.isKinematic = false;
-            playerActions.PauseKinematic = false;
         }
         if (BERNtime > 0)
         {

@@ -306,12 +306,11 @@ public class FlyAttack : MonoBehaviour {
         {
             NormalCurs = -1;
         }
-        // PauseKinematic is a one-shot flag on playerActions. The first enemy to read it clears
-        // it, so other enemies may never see it.
+        // PauseKinematic is a shared flag on playerActions. Every enemy that reads it releases
+        // its own body and leaves the flag for the others.
         if(playerActions.PauseKinematic)
         {
             RBgoblin.isKinematic = false;
-            playerActions.PauseKinematic = false;
         }
             if (BERNtime > 0)
             {

@@ -166,7 +166,7 @@ public class GarpyAtack : MonoBehaviour
         // NormalCurs picks the side: 1 while right of BehindePlace (walking left toward place), -1
         // once left of it (walking right). Barrier and the trigger names depend on this side.
         if (TRgoblin.localPosition.x > BehindePlace) { NormalCurs = 1; } else NormalCurs = -1;
-        if (playerActions.PauseKinematic) { RBgoblin.isKinematic = false; playerActions.PauseKinematic = false; }
+        if (playerActions.PauseKinematic) { RBgoblin.isKinematic = false; }
         // Burning overrides normal movement: for the last 0.1 s the enemy walks on at 1.3x;
         // otherwise, in every 1.5 s cycle it faces forward at 1.5x for the upper half (remainder
         // above 0.75) and turns back at 2x for the lower half.

@@ -294,12 +294,11 @@ using System;
             }
 
 
-            // The hero sets this shared flag after a pause. The first enemy to read it restores
-            // physics and clears it, so other enemies do not see it that frame.
+            // The hero holds this shared flag. Every enemy that reads it restores its own
+            // physics and leaves it for the others.
             if (playerActions.PauseKinematic)
             {
                 RBgoblin.isKinematic = false;
-                playerActions.PauseKinematic = false;
             }
             if (BERNtime > 0)
             {

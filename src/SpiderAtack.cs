@@ -291,7 +291,6 @@ public class SpiderAtack : MonoBehaviour
         if (playerActions.PauseKinematic)
         {
             RBgoblin.isKinematic = false;
-            playerActions.PauseKinematic = false;
         }
 
 		if (BERNtime > 0)

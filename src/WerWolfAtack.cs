@@ -220,11 +220,10 @@ void Punch()
 		} else {
 			NormalCurs = -1;
 		}
-		// Clears the shared pause flag after the first werewolf reads it, so only one body leaves
-		// kinematic mode for each pause.
+		// Reads the shared pause flag without clearing it, so every werewolf's body leaves
+		// kinematic mode.
 		if (playerActions.PauseKinematic == true) {
 			RBgoblin.isKinematic = false;
-			playerActions.PauseKinematic = false;
 		}
 		// While burning, the werewolf runs instead of attacking. When BERNtime % 1.5 is above 0.75
 		// it runs toward the tower at 1.5x speed, otherwise away at 2x. In the last 0.1 s it turns

@@ -227,7 +227,7 @@ public class WolfAtack : MonoBehaviour {
 
         if (playerActions.PauseKinematic)
         {
-            RBgoblin.isKinematic = false; playerActions.PauseKinematic = false;
+            RBgoblin.isKinematic = false;
         }
 
         if(BERNtime>0)

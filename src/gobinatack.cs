@@ -238,11 +238,10 @@ public class gobinatack : MonoBehaviour
         else {
             NormalCurs = -1;
         }
-        // One-shot flag from PlayerActions: the first enemy to read it clears it, so other enemies
-        // do not see it that frame.
+        // Shared flag from PlayerActions: every enemy that reads it releases its own body, and
+        // none clears it for the others.
         if (playerActions.PauseKinematic) {
             RBgoblin.isKinematic = false;
-            playerActions.PauseKinematic = false;
         }
         if (BERNtime > 0)
         {

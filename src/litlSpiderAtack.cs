@@ -256,12 +256,11 @@ public class litlSpiderAtack : MonoBehaviour {
         else
             NormalCurs = -1;
 
-        // This clears the shared flag, so only the first spider to run Update in that frame gets
-        // isKinematic turned off.
+        // The shared flag is left raised, so every spider that runs Update gets isKinematic
+        // turned off.
         if (playerActions.PauseKinematic)
         {
             RBgoblin.isKinematic = false;
-            playerActions.PauseKinematic = false;
         } 
 
         // While burning, the spider takes ScrollDamage[2]/5 per second for ScrollDamage[2]/20

@@ -294,12 +294,11 @@ public class ratAtack : MonoBehaviour
         {
             NormalCurs = -1;
         }
-        // Consumes the shared flag so only the first rat to see it turns its physics back on after
+        // Reads the shared flag without clearing it, so every rat turns its physics back on after
         // a pause.
         if (playerActions.PauseKinematic == true)
         {
             RBgoblin.isKinematic = false;
-            playerActions.PauseKinematic = false;
         }
         // Burning overrides normal walking: the rat runs back and forth, and in its last 0.1 s
         // turns to head on toward the tower.

@@ -81,6 +81,19 @@ public class EnemyTests
     }
 
     [Fact]
+    public void EveryEnemyAliveKeepsItsBodyFreeNotJustTheFirst()
+    {
+        Start();
+        var spawn = Get<EnemySpawn>();
+        spawn.NeedFrom = new float[4];
+        Engine.Call(spawn, "spawnBat");
+        Engine.Call(spawn, "spawnBigBat");
+        Do("wait 0.06");
+        Assert.False(One("Bat(Clone)").GetComponent<Rigidbody>().isKinematic);
+        Assert.False(One("BigBat(Clone)").GetComponent<Rigidbody>().isKinematic);
+    }
+
+    [Fact]
     public void MeleeStunsAndEveryFourthHitKicksAwayFromTheHero()
     {
         Start();

@@ -234,32 +234,32 @@ public class BagAtack : MonoBehaviour {
 				if(BERNtime < 0.1f){
 					if(NormalCurs == 1){
 						TRgoblin.localScale = new Vector2(16,TRgoblin.localScale.y);
-						// Velocity is multiplied by Time.deltaTime, so Stats[0] values like 1200
-						// act as a frame-scaled speed; at 60 fps 1200 gives about 20 units per
-						// second.
-						RBgoblin.velocity = Vector2.right*Stats[0]*Time.deltaTime*1.3f;
+						// Velocity is multiplied by the fixed physics step, so Stats[0] values like
+						// 1200 act as a speed per step that no frame rate changes; 1200 gives 24
+						// units per second.
+						RBgoblin.velocity = Vector2.right*Stats[0]*Time.fixedDeltaTime*1.3f;
 					}
 					if(NormalCurs != 1){
 						TRgoblin.localScale = new Vector2(-16,TRgoblin.localScale.y);
-						RBgoblin.velocity = Vector2.left*Stats[0]*Time.deltaTime*1.3f;
+						RBgoblin.velocity = Vector2.left*Stats[0]*Time.fixedDeltaTime*1.3f;
 					}
 				}else if(BERNtime % 1.5f > 0.75f){
 					if(NormalCurs == 1){
 						TRgoblin.localScale = new Vector2(16,TRgoblin.localScale.y);
-						RBgoblin.velocity = Vector2.right*Stats[0]*Time.deltaTime*1.5f;
+						RBgoblin.velocity = Vector2.right*Stats[0]*Time.fixedDeltaTime*1.5f;
 					}
 					if(NormalCurs != 1){
 						TRgoblin.localScale = new Vector2(-16,TRgoblin.localScale.y);
-						RBgoblin.velocity = Vector2.left*Stats[0]*Time.deltaTime*1.5f;
+						RBgoblin.velocity = Vector2.left*Stats[0]*Time.fixedDeltaTime*1.5f;
 					}
 				}else{
 					if(NormalCurs == 1){
 						TRgoblin.localScale = new Vector2(-16,TRgoblin.localScale.y);
-						RBgoblin.velocity = Vector2.left*Stats[0]*Time.deltaTime*2;
+						RBgoblin.velocity = Vector2.left*Stats[0]*Time.fixedDeltaTime*2;
 					}
 					if(NormalCurs != 1){
 						TRgoblin.localScale = new Vector2(16,TRgoblin.localScale.y);
-						RBgoblin.velocity = Vector2.right*Stats[0]*Time.deltaTime*2;
+						RBgoblin.velocity = Vector2.right*Stats[0]*Time.fixedDeltaTime*2;
 					}
 				}
 			}
@@ -305,7 +305,7 @@ public class BagAtack : MonoBehaviour {
 								Stats[3] = 2;
 							}
 						}else{
-							RBgoblin.velocity = Vector2.right*Stats[0]*Time.deltaTime;
+							RBgoblin.velocity = Vector2.right*Stats[0]*Time.fixedDeltaTime;
 						}
 					}
 				}else{
@@ -333,7 +333,7 @@ public class BagAtack : MonoBehaviour {
 								Stats[3] = 2;
 							}
 						}else{
-							RBgoblin.velocity = Vector2.left*Stats[0]*Time.deltaTime;
+							RBgoblin.velocity = Vector2.left*Stats[0]*Time.fixedDeltaTime;
 						}
 					}
 				}else{

@@ -280,13 +280,13 @@ public class BatAtack : MonoBehaviour {
 				if (BERNtime<0.1f){
 					if (NormalCurs==1) {
 						TRgoblin.localScale = new Vector2(-24, TRgoblin.localScale.y);
-						// Speed is multiplied by Time.deltaTime when assigned to velocity, so the
-						// actual speed depends on frame time.
-						RBgoblin.velocity=Vector2.right*(Stats[0]*Time.deltaTime)*1.3f;
+						// Speed is multiplied by the fixed physics step when assigned to velocity,
+						// so the actual speed does not depend on frame time.
+						RBgoblin.velocity=Vector2.right*(Stats[0]*Time.fixedDeltaTime)*1.3f;
 					}
 					if (NormalCurs!=1) {
 						TRgoblin.localScale = new Vector2(24, TRgoblin.localScale.y);
-						RBgoblin.velocity=Vector2.left*(Stats[0]*Time.deltaTime)*1.3f;
+						RBgoblin.velocity=Vector2.left*(Stats[0]*Time.fixedDeltaTime)*1.3f;
 					}
 
 				}
@@ -296,21 +296,21 @@ public class BatAtack : MonoBehaviour {
 					if (BERNtime%1.5f>0.75f) {
 						if (NormalCurs==1) {
 							TRgoblin.localScale = new Vector2(-24, TRgoblin.localScale.y);
-							RBgoblin.velocity=Vector2.right*(Stats[0]*Time.deltaTime)*1.5f;
+							RBgoblin.velocity=Vector2.right*(Stats[0]*Time.fixedDeltaTime)*1.5f;
 						}
 						if (NormalCurs!=1) {
 							TRgoblin.localScale = new Vector2(24, TRgoblin.localScale.y);
-							RBgoblin.velocity=Vector2.left*(Stats[0]*Time.deltaTime)*1.5f;
+							RBgoblin.velocity=Vector2.left*(Stats[0]*Time.fixedDeltaTime)*1.5f;
 						}
 					}
 					else{
 						if (NormalCurs==1) {
 							TRgoblin.localScale = new Vector2(24, TRgoblin.localScale.y);
-							RBgoblin.velocity=Vector2.left*(Stats[0]*Time.deltaTime)*2f;
+							RBgoblin.velocity=Vector2.left*(Stats[0]*Time.fixedDeltaTime)*2f;
 						}
 						if (NormalCurs!=1) {
 							TRgoblin.localScale = new Vector2(-24, TRgoblin.localScale.y);
-							RBgoblin.velocity=Vector2.right*(Stats[0]*Time.deltaTime)*2f;
+							RBgoblin.velocity=Vector2.right*(Stats[0]*Time.fixedDeltaTime)*2f;
 						}
 
 					}
@@ -355,7 +355,7 @@ public class BatAtack : MonoBehaviour {
 							}
 						}
 						else{
-							RBgoblin.velocity=Vector2.right*(Stats[0]*Time.deltaTime);
+							RBgoblin.velocity=Vector2.right*(Stats[0]*Time.fixedDeltaTime);
 						}
 					}
 				}
@@ -384,7 +384,7 @@ public class BatAtack : MonoBehaviour {
 							}
 							}
 						else{
-							RBgoblin.velocity=Vector2.left*(Stats[0]*Time.deltaTime);
+							RBgoblin.velocity=Vector2.left*(Stats[0]*Time.fixedDeltaTime);
 						}
 					}
 				}

@@ -254,29 +254,29 @@ public class BigBagAtack : MonoBehaviour {
 				if (BERNtime < 0.1f) {
 					if (NormalCurs == 1) {
 						TRgoblin.localScale = new Vector2 (32, TRgoblin.localScale.y);
-						RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.3f;
+						RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.3f;
 					}
 					if (NormalCurs != 1) {
 						TRgoblin.localScale = new Vector2 (-32, TRgoblin.localScale.y);
-						RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 1.3f;
+						RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.3f;
 					}
 				} else if (BERNtime % 1.5f > 0.75f) {
 					if (NormalCurs == 1) {
 						TRgoblin.localScale = new Vector2 (32, TRgoblin.localScale.y);
-						RBgoblin.velocity = Vector2.right * Stats [0] * Time.deltaTime * 1.5f;
+						RBgoblin.velocity = Vector2.right * Stats [0] * Time.fixedDeltaTime * 1.5f;
 					}
 					if (NormalCurs != 1) {
 						TRgoblin.localScale = new Vector2 (-32, TRgoblin.localScale.y);
-						RBgoblin.velocity = Vector2.left * Stats [0] * Time.deltaTime * 1.5f;
+						RBgoblin.velocity = Vector2.left * Stats [0] * Time.fixedDeltaTime * 1.5f;
 					}
 				} else {
 					if (NormalCurs == 1) {
 						TRgoblin.localScale = new Vector2 (-32, TRgoblin.localScale.y);
-						RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime *2;
+						RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime *2;
 					}
 					if (NormalCurs != 1) {
 						TRgoblin.localScale = new Vector2 (32, TRgoblin.localScale.y);
-						RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 2;
+						RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 2;
 					}
 				}
 			}
@@ -320,7 +320,7 @@ public class BigBagAtack : MonoBehaviour {
 								Stats[3] = 2;
 							}
 						} else {
-							RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime;
+							RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime;
 						}
 					}
 				} else if (Tower.HPTower > 0 && Shoktime <= 0 && Stan == false) {
@@ -346,7 +346,7 @@ public class BigBagAtack : MonoBehaviour {
 								Stats[3] = 2;
 							}
 						} else {
-							RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime;
+							RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime;
 						}
 					}
 				} else if (Tower.HPTower > 0 && Shoktime <= 0 && Stan == false) {

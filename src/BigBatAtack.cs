@@ -342,14 +342,14 @@ public class BigBatAtack : MonoBehaviour
                         // A scale magnitude of 48 is hard-set here, so any other sprite scale is
                         // lost once the bat burns.
                         TRgoblin.localScale = new Vector2(48, TRgoblin.localScale.y);
-                        // Velocity is multiplied by deltaTime, so speed depends on the frame rate.
+                        // Velocity is multiplied by the fixed physics step, not the frame time.
                         // Stats[0] is tuned to values in the hundreds to make up for this.
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.3f;
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.3f;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(-48, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 1.3f;
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.3f;
                     }
                 }
                 else if (((BERNtime) % 1.5f) > 0.75f) 
@@ -357,12 +357,12 @@ public class BigBatAtack : MonoBehaviour
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(48, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.5f;
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.5f;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(-48, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 1.5f;
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.5f;
                     }
                 }
                 else
@@ -370,12 +370,12 @@ public class BigBatAtack : MonoBehaviour
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(-48, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 2;
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 2;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(48, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 2;
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 2;
                     }
                 }
             }
@@ -436,7 +436,7 @@ public class BigBatAtack : MonoBehaviour
                         }
                         else
                         {
-                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime;
+                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime;
                         }
                     }
                 }
@@ -475,7 +475,7 @@ public class BigBatAtack : MonoBehaviour
                         }
                         else
                         {
-                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime;
+                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime;
                         }
                     }
                 }

@@ -377,15 +377,15 @@ if (TRgoblin.localPosition.x > BehindePlace)
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(-48, TRgoblin.localScale.y);
-                        // Velocity is scaled by Time.deltaTime and then set, not added, so the
-                        // real speed depends on frame time. At 60 fps, Stats[0] = 900 gives about
-                        // 15 units per second.
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 1.3f;
+                        // Velocity is scaled by the fixed physics step and then set, not added, so
+                        // the real speed does not depend on frame time. Stats[0] = 900 gives 18
+                        // units per second.
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.3f;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(48, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.3f;
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.3f;
                     }
                 }
                 else       if (BERNtime% 1.5f>0.75f)
@@ -393,12 +393,12 @@ if (TRgoblin.localPosition.x > BehindePlace)
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(-48, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime  * 1.5f;
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime  * 1.5f;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(48, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.5f;
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.5f;
                     }
                 }
                 else  
@@ -406,12 +406,12 @@ if (TRgoblin.localPosition.x > BehindePlace)
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(48, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 2f;
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 2f;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(-48, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 2f;
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 2f;
                     }
                 }
 
@@ -482,7 +482,7 @@ if (TRgoblin.localPosition.x > BehindePlace)
                             }
                             else
                             {
-                                RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime;
+                                RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime;
                             }
                         }
                     }
@@ -521,7 +521,7 @@ if (TRgoblin.localPosition.x > BehindePlace)
                             }
                             else
                             {
-                                RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime;
+                                RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime;
                             }
                         }
                     }

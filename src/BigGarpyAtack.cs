@@ -255,14 +255,14 @@ public class BigGarpyAtack : MonoBehaviour {
 						// Setting scale x to ±40 replaces the scale Rotation flipped, which
 						// assumes the sprite's base scale is 40.
 						TRgoblin.localScale = new Vector2(40, TRgoblin.localScale.y);
-						// The speed is scaled by Time.deltaTime and then set as velocity, so
-						// actual speed depends on frame rate. Stats[0] = 650 at 60 fps gives about
-						// 10.8.
-						RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime*1.3f;
+						// The speed is scaled by the fixed physics step and then set as velocity,
+						// so actual speed does not depend on frame rate. Stats[0] = 650 gives
+						// 13.
+						RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime*1.3f;
 					}
 					if (NormalCurs != 1) {
 						TRgoblin.localScale = new Vector2(-40, TRgoblin.localScale.y);
-						RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime*1.3f;
+						RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime*1.3f;
 					}
 				}
 				else {
@@ -273,21 +273,21 @@ public class BigGarpyAtack : MonoBehaviour {
 					if (BERNtime % 1.5f > 0.75) {
 						if (NormalCurs == 1) {
 								TRgoblin.localScale = new Vector2(40, TRgoblin.localScale.y);
-								RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime*1.5f;
+								RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime*1.5f;
 						}
 						if (NormalCurs != 1) {
 								TRgoblin.localScale = new Vector2(-40, TRgoblin.localScale.y);
-								RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime*1.5f;
+								RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime*1.5f;
 						}
 					}
 					else {
 						if (NormalCurs == 1) {
 								TRgoblin.localScale = new Vector2(-40, TRgoblin.localScale.y);
-								RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime*2f;
+								RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime*2f;
 						}
 						if (NormalCurs != 1) {
 								TRgoblin.localScale = new Vector2(40, TRgoblin.localScale.y);
-								RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime*2f;
+								RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime*2f;
 						}
 					}
 				}
@@ -341,7 +341,7 @@ public class BigGarpyAtack : MonoBehaviour {
 						}
 						else
 						{
-							RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime;
+							RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime;
 						}
 					}
 				}
@@ -376,7 +376,7 @@ public class BigGarpyAtack : MonoBehaviour {
 						}
 						else
 						{
-							RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime;
+							RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime;
 						}
 					}
 				}

@@ -267,12 +267,12 @@ public class BigRatAtack : MonoBehaviour
                         // In the last 0.1 seconds of burning the rat turns back toward its target
                         // and walks at 1.3 times its speed, so it is already moving when normal
                         // movement takes over.
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime*1.3f;
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime*1.3f;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.3f;
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.3f;
                     }
 
                 }
@@ -282,12 +282,12 @@ public class BigRatAtack : MonoBehaviour
                     {
                         TRgoblin.localScale = new Vector2(32, TRgoblin.localScale.y);
 
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 1.5f;
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.5f;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.5f;
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.5f;
                     }
                 }
                 else
@@ -296,12 +296,12 @@ public class BigRatAtack : MonoBehaviour
                     {
                         TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y);
 
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 2f;
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 2f;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(32, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 2f;
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 2f;
                     }
                 }
             }
@@ -361,12 +361,12 @@ public class BigRatAtack : MonoBehaviour
                         else
                         {
                             // Speed is applied only while vertical velocity is zero, so a
-                            // knockback or hop finishes before walking resumes. Time.deltaTime is
+                            // knockback or hop finishes before walking resumes. The physics step is
                             // folded into velocity, which explains why the speed values are in the
                             // thousands.
                             if (RBgoblin.velocity.y == 0)
                             {
-                                RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime;
+                                RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime;
 
                             }
                         }
@@ -416,7 +416,7 @@ public class BigRatAtack : MonoBehaviour
                         {
                             if (RBgoblin.velocity.y == 0)
                             {
-                                RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime;
+                                RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime;
                             }
                         }
                     }

@@ -329,14 +329,14 @@ public class FlyAttack : MonoBehaviour {
                         if (NormalCurs == 1)
                         {
                             TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y);
-                            // Velocity is multiplied by Time.deltaTime here as well as in the
-                            // walking branches, so speed depends on frame time.
-                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 1.3f;
+                            // Velocity is multiplied by the fixed physics step here as well as in
+                            // the walking branches, so speed does not depend on frame time.
+                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.3f;
                         }
                         if (NormalCurs != 1)
                         {
                             TRgoblin.localScale = new Vector2(32, TRgoblin.localScale.y);
-                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.3f;
+                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.3f;
                         }
                     }
                     else
@@ -349,12 +349,12 @@ public class FlyAttack : MonoBehaviour {
                             if (NormalCurs == 1)
                             {
                                 TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y);
-                                RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 1.5f;
+                                RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.5f;
                             }
                             if (NormalCurs != 1)
                             {
                                 TRgoblin.localScale = new Vector2(32, TRgoblin.localScale.y);
-                                RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.5f;
+                                RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.5f;
                             }
                         }
                         else
@@ -362,12 +362,12 @@ public class FlyAttack : MonoBehaviour {
                             if (NormalCurs == 1)
                             {
                                 TRgoblin.localScale = new Vector2(32, TRgoblin.localScale.y);
-                                RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 2;
+                                RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 2;
                             }
                             if (NormalCurs != 1)
                             {
                                 TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y);
-                                RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 2;
+                                RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 2;
                             }
                         }
                     }
@@ -429,7 +429,7 @@ public class FlyAttack : MonoBehaviour {
                         }
                         else
                         {
-                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime;
+                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime;
                         }
                     }
                 }
@@ -475,7 +475,7 @@ public class FlyAttack : MonoBehaviour {
                         }
                         else
                         {
-                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime;
+                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime;
                         }
                     }
                 }

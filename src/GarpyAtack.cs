@@ -181,18 +181,18 @@ public class GarpyAtack : MonoBehaviour
                 // 100.
                 Stats[1] -= Time.deltaTime * inventory.ScrollDamage[2] / 5;
                 if (BERNtime < 0.1f) {
-                    // Velocity is scaled by Time.deltaTime, so walking speed depends on frame
-                    // rate.
-                    if (NormalCurs == 1) { TRgoblin.localScale = new Vector2(32, TRgoblin.localScale.y); RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 1.3f; }
-                    if (NormalCurs != 1) { TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y); RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.3f; }
+                    // Velocity is scaled by the fixed physics step, so walking speed does not
+                    // depend on frame rate.
+                    if (NormalCurs == 1) { TRgoblin.localScale = new Vector2(32, TRgoblin.localScale.y); RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.3f; }
+                    if (NormalCurs != 1) { TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y); RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.3f; }
                         
                 }
           else if (BERNtime%1.5f>0.75f) {//если остаеться время действия то создаеться эффект замедленіе
-                    if (NormalCurs == 1) { TRgoblin.localScale = new Vector2(32, TRgoblin.localScale.y); RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime*1.5f; }
-                    if (NormalCurs != 1) { TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y); RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.5f; }
+                    if (NormalCurs == 1) { TRgoblin.localScale = new Vector2(32, TRgoblin.localScale.y); RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime*1.5f; }
+                    if (NormalCurs != 1) { TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y); RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.5f; }
                 }
-          else { if (NormalCurs == 1) { TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y); RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 2f; }
-                    if (NormalCurs != 1) { TRgoblin.localScale = new Vector2(32, TRgoblin.localScale.y); RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 2f; }}
+          else { if (NormalCurs == 1) { TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y); RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 2f; }
+                    if (NormalCurs != 1) { TRgoblin.localScale = new Vector2(32, TRgoblin.localScale.y); RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 2f; }}
 
             }
         }
@@ -224,7 +224,7 @@ public class GarpyAtack : MonoBehaviour
                             // wave bonus is lost (15 × 1.1 = 16.5 deals 16).
                             if (Stats[3] < 0) { bildStockabe.HP[3] -= (int)Stats[2]; Stats[3] = 2; }
                         }
-                        else RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime;
+                        else RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime;
                     }
                 }
                 else if (Tower.HPTower > 0 && Shoktime <= 0 && Stan == false)
@@ -243,7 +243,7 @@ public class GarpyAtack : MonoBehaviour
                             if (Stats[3] > 0) { Stats[3] -= Time.deltaTime; }
                             if (Stats[3] < 0) { bildStockabe.HP[2] -= (int)Stats[2]; Stats[3] = 2; }
                         }
-                        else RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime;
+                        else RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime;
                     }
                 }
                 else if (Tower.HPTower > 0 && Shoktime <= 0 && Stan == false)

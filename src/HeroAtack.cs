@@ -669,15 +669,15 @@ public class HeroAtack : MonoBehaviour
         {
             if (HerosScale < 0)
             {
-                // The speed is multiplied by deltaTime before it is assigned to velocity. At 60
-                // fps, a level-0 wave gets about 5600 × 0.0167 ≈ 93 units/s, so the speed follows
-                // the frame rate.
-                Wawe.velocity = (Vector3.left * (5600 + (inventory.UpDur[7] * 800)) * Time.deltaTime);
+                // The speed is multiplied by the fixed physics step before it is assigned to
+                // velocity: a level-0 wave gets 5600 × 0.02 = 112 units/s, whatever the frame
+                // rate.
+                Wawe.velocity = (Vector3.left * (5600 + (inventory.UpDur[7] * 800)) * Time.fixedDeltaTime);
                 Wawetr.localScale = new Vector3(40, 40, 0.1f);
             }
             else
             {
-                Wawe.velocity = (Vector3.right * (5600 + (inventory.UpDur[7] * 800)) * Time.deltaTime);
+                Wawe.velocity = (Vector3.right * (5600 + (inventory.UpDur[7] * 800)) * Time.fixedDeltaTime);
                 Wawetr.localScale = new Vector3(-40, 40, 0.1f);
             }
 

@@ -317,15 +317,15 @@ using System;
                         if (NormalCurs == 1)
                         {
                             TRgoblin.localScale = new Vector2(32, TRgoblin.localScale.y);
-                            // Speed is multiplied by Time.deltaTime even though it is set as a
-                            // velocity. That keeps the base speeds in the thousands; at 60 fps
-                            // 1400 gives about 23 units per second.
-                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.3f;
+                            // Speed is multiplied by the fixed physics step even though it is set
+                            // as a velocity. That keeps the base speeds in the thousands; 1400
+                            // gives 28 units per second.
+                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.3f;
                         }
                         if (NormalCurs != 1)
                         {
                             TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y);
-                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 1.3f;
+                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.3f;
                         }
                     }
                     else if (BERNtime % 1.5f > 0.75f)
@@ -333,12 +333,12 @@ using System;
                         if (NormalCurs == 1)
                         {
                             TRgoblin.localScale = new Vector2(32, TRgoblin.localScale.y);
-                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.5f;
+                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.5f;
                         }
                         if (NormalCurs != 1)
                         {
                             TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y);
-                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 1.5f;
+                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.5f;
                         }
                     }
                     else
@@ -347,12 +347,12 @@ using System;
                         if (NormalCurs == 1)
                         {
                             TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y);
-                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 2;
+                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 2;
                         }
                         if (NormalCurs != 1)
                         {
                             TRgoblin.localScale = new Vector2(32, TRgoblin.localScale.y);
-                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 2;
+                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 2;
                         }
                     }
                 }
@@ -425,7 +425,7 @@ using System;
                                 // resumes.
                                 if (RBgoblin.velocity.y == 0)
                                 {
-                                    RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime;
+                                    RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime;
                                 }
                             }
                         }
@@ -470,7 +470,7 @@ using System;
                             {
                                 if (RBgoblin.velocity.y == 0)
                                 {
-                                    RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime;
+                                    RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime;
                                 }
                             }
                         }

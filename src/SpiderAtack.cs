@@ -310,14 +310,14 @@ public class SpiderAtack : MonoBehaviour
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(32, TRgoblin.localScale.y);
-                        // Velocity is scaled by Time.deltaTime, so speed is tied to frame time
-                        // rather than to the physics step.
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 1.3f;
+                        // Velocity is scaled by the fixed physics step, so speed is tied to the
+                        // physics step rather than to frame time.
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.3f;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.3f;
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.3f;
                     }
 
                 }
@@ -327,12 +327,12 @@ public class SpiderAtack : MonoBehaviour
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(32, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 1.5f;
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.5f;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.5f;
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.5f;
                     }
                 }
                 else
@@ -340,12 +340,12 @@ public class SpiderAtack : MonoBehaviour
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(-32, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 2;
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 2;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(32, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 2;
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 2;
                     }
                 }
             }
@@ -412,7 +412,7 @@ public class SpiderAtack : MonoBehaviour
                             // knocked-up spider does not get its lift overwritten mid-air.
                             if (RBgoblin.velocity.y == 0)
                             {
-                                RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime;
+                                RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime;
                             }
                             
                         }
@@ -461,7 +461,7 @@ public class SpiderAtack : MonoBehaviour
                         else if (RBgoblin.velocity.y == 0)
                         {
 
-                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime;
+                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime;
                         }
                     }
                 }

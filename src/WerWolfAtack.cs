@@ -227,8 +227,8 @@ void Punch()
 		}
 		// While burning, the werewolf runs instead of attacking. When BERNtime % 1.5 is above 0.75
 		// it runs toward the tower at 1.5x speed, otherwise away at 2x. In the last 0.1 s it turns
-		// back toward the tower at 1.3x. Speed is multiplied by deltaTime, so frame rate changes
-		// it.
+		// back toward the tower at 1.3x. Speed is multiplied by the fixed physics step, so frame
+		// rate does not change it.
 		if (BERNtime > 0) {
 			gameObject.GetComponentInChildren<Berning> ().Berns ();
 			// A dying werewolf keeps the burn effect but stops taking burn damage and moving.
@@ -238,29 +238,29 @@ void Punch()
 				if (BERNtime < 0.1f) {
 					if (NormalCurs == 1) {
 						TRgoblin.localScale = new Vector2 (40, TRgoblin.localScale.y);	
-						RBgoblin.velocity = Vector2.right * Stats [0] * Time.deltaTime * 1.3f;
+						RBgoblin.velocity = Vector2.right * Stats [0] * Time.fixedDeltaTime * 1.3f;
 					}
 					if (NormalCurs != 1) {
 						TRgoblin.localScale = new Vector2 (-40, TRgoblin.localScale.y);	
-						RBgoblin.velocity = Vector2.left * Stats [0] * Time.deltaTime * 1.3f;
+						RBgoblin.velocity = Vector2.left * Stats [0] * Time.fixedDeltaTime * 1.3f;
 					}
 				} else if (BERNtime % 1.5f > 0.75f) {
 					if (NormalCurs == 1) {
 						TRgoblin.localScale = new Vector2 (40, TRgoblin.localScale.y);	
-						RBgoblin.velocity = Vector2.right * Stats [0] * Time.deltaTime * 1.5f;
+						RBgoblin.velocity = Vector2.right * Stats [0] * Time.fixedDeltaTime * 1.5f;
 					}
 					if (NormalCurs != 1) {
 						TRgoblin.localScale = new Vector2 (-40, TRgoblin.localScale.y);	
-						RBgoblin.velocity = Vector2.left * Stats [0] * Time.deltaTime * 1.5f;
+						RBgoblin.velocity = Vector2.left * Stats [0] * Time.fixedDeltaTime * 1.5f;
 					}
 				} else {
 					if (NormalCurs == 1) {
 						TRgoblin.localScale = new Vector2 (-40, TRgoblin.localScale.y);	
-						RBgoblin.velocity = Vector2.left * Stats [0] * Time.deltaTime * 2;
+						RBgoblin.velocity = Vector2.left * Stats [0] * Time.fixedDeltaTime * 2;
 					}
 					if (NormalCurs != 1) {
 						TRgoblin.localScale = new Vector2 (40, TRgoblin.localScale.y);	
-						RBgoblin.velocity = Vector2.right * Stats [0] * Time.deltaTime * 2;
+						RBgoblin.velocity = Vector2.right * Stats [0] * Time.fixedDeltaTime * 2;
 					}
 
 				}
@@ -311,7 +311,7 @@ void Punch()
 							// Walking speed is only set while there is no vertical speed, so a hop
 							// or knockback is not overwritten mid-air.
 							if (RBgoblin.velocity.y == 0) {
-								RBgoblin.velocity = Vector2.right * Stats [0] * Time.deltaTime;
+								RBgoblin.velocity = Vector2.right * Stats [0] * Time.fixedDeltaTime;
 							}
 						}
 					}
@@ -343,7 +343,7 @@ void Punch()
 							}
 						} else {
 							if (RBgoblin.velocity.y == 0) {
-								RBgoblin.velocity = Vector2.left * Stats [0] * Time.deltaTime;
+								RBgoblin.velocity = Vector2.left * Stats [0] * Time.fixedDeltaTime;
 							}
 						}
 					}

@@ -245,14 +245,14 @@ public class WolfAtack : MonoBehaviour {
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(16, TRgoblin.localScale.y);
-                        // Velocity is Stats[0] times deltaTime, so the speed depends on frame
-                        // time; Stats[0] of 2000 at 60 fps gives about 33 units per second.
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.3f;
+                        // Velocity is Stats[0] times the fixed physics step, so the speed does not
+                        // depend on frame time; Stats[0] of 2000 gives 40 units per second.
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.3f;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(-16, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 1.3f;
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.3f;
                     }
                 }
                 else if (BERNtime % 1.5f > 0.75f)
@@ -260,12 +260,12 @@ public class WolfAtack : MonoBehaviour {
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(16, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.5f;
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.5f;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(-16, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 1.5f;
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.5f;
                     }
                 }
                 else
@@ -273,12 +273,12 @@ public class WolfAtack : MonoBehaviour {
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(-16, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 2;
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 2;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(16, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 2;
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 2;
                     }
                 }
             }
@@ -333,7 +333,7 @@ public class WolfAtack : MonoBehaviour {
                         }
                         else
                             if (RBgoblin.velocity.y == 0)
-                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime;
+                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime;
                     }
                 }
                 else
@@ -371,7 +371,7 @@ public class WolfAtack : MonoBehaviour {
                         }
                         else
                             if (RBgoblin.velocity.y == 0)
-                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime;
+                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime;
 
                     }
                 }

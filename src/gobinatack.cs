@@ -257,12 +257,12 @@ public class gobinatack : MonoBehaviour
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(16, TRgoblin.localScale.y);
-                        RBgoblin.velocity = (Vector2.right * Stats[0] * Time.deltaTime * 1.3f);
+                        RBgoblin.velocity = (Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.3f);
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(-16, TRgoblin.localScale.y);
-                        RBgoblin.velocity = (Vector2.left * Stats[0] * Time.deltaTime * 1.3f);
+                        RBgoblin.velocity = (Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.3f);
                     }
 
                 }
@@ -271,12 +271,12 @@ public class gobinatack : MonoBehaviour
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(16, TRgoblin.localScale.y);
-                        RBgoblin.velocity = (Vector2.right * Stats[0] * Time.deltaTime*1.5f);
+                        RBgoblin.velocity = (Vector2.right * Stats[0] * Time.fixedDeltaTime*1.5f);
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(-16, TRgoblin.localScale.y);
-                        RBgoblin.velocity = (Vector2.left * Stats[0] * Time.deltaTime*1.5f);
+                        RBgoblin.velocity = (Vector2.left * Stats[0] * Time.fixedDeltaTime*1.5f);
                     }
 
                 }
@@ -285,12 +285,12 @@ public class gobinatack : MonoBehaviour
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(-16, TRgoblin.localScale.y);
-                        RBgoblin.velocity = (Vector2.left * Stats[0] * Time.deltaTime*2);
+                        RBgoblin.velocity = (Vector2.left * Stats[0] * Time.fixedDeltaTime*2);
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(+16, TRgoblin.localScale.y);
-                        RBgoblin.velocity = (Vector2.right * Stats[0] * Time.deltaTime*2);
+                        RBgoblin.velocity = (Vector2.right * Stats[0] * Time.fixedDeltaTime*2);
                     }
                 }
             }
@@ -353,7 +353,7 @@ public class gobinatack : MonoBehaviour
                             else if (RBgoblin.velocity.y == 0)
                             {
 
-                                RBgoblin.velocity = (Vector2.right * Stats[0] * Time.deltaTime);
+                                RBgoblin.velocity = (Vector2.right * Stats[0] * Time.fixedDeltaTime);
                             }
                         }
                     }
@@ -388,7 +388,7 @@ public class gobinatack : MonoBehaviour
                             }
                             else if (RBgoblin.velocity.y == 0)
                             {
-                                RBgoblin.velocity = (Vector2.left * Stats[0] * Time.deltaTime);
+                                RBgoblin.velocity = (Vector2.left * Stats[0] * Time.fixedDeltaTime);
                             }
                         }
 

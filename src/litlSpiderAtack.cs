@@ -279,14 +279,14 @@ public class litlSpiderAtack : MonoBehaviour {
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(+16, TRgoblin.localScale.y);
-                        // Velocity is multiplied by deltaTime, so Stats[0] is large (1300 and up).
+                        // Velocity is multiplied by the fixed physics step, so Stats[0] is large (1300 and up).
                         // Changing it to units per second would mean rescaling every speed.
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime* 1.3F;
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime* 1.3F;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(-16, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime* 1.3F;
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime* 1.3F;
                     }
 
                 }
@@ -295,12 +295,12 @@ public class litlSpiderAtack : MonoBehaviour {
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(+16, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 1.5F;
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.5F;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(-16, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.5F;
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.5F;
                     }
                 }
                 else
@@ -308,12 +308,12 @@ public class litlSpiderAtack : MonoBehaviour {
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(-16, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.right * 2 * Stats[0]* Time.deltaTime;
+                        RBgoblin.velocity = Vector2.right * 2 * Stats[0]* Time.fixedDeltaTime;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(+16, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.left * 2 * Stats[0] * Time.deltaTime;
+                        RBgoblin.velocity = Vector2.left * 2 * Stats[0] * Time.fixedDeltaTime;
                     }
                 }
             }
@@ -383,7 +383,7 @@ public class litlSpiderAtack : MonoBehaviour {
                                 // The spider starts walking only when its vertical velocity is
                                 // zero, so a knockback or meteor arc is not cancelled in mid-air.
                                 if (RBgoblin.velocity.y == 0)
-                                    RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime;
+                                    RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime;
                             }
                         }
                     }
@@ -418,7 +418,7 @@ public class litlSpiderAtack : MonoBehaviour {
                         }
                         else
                         if (RBgoblin.velocity.y == 0)
-                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime;
+                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime;
                         }
                     
                 }

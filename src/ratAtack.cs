@@ -316,14 +316,14 @@ public class ratAtack : MonoBehaviour
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(-16, TRgoblin.localScale.y);
-                        // Speed scales with deltaTime, so Stats[0] is tuned against frame time
-                        // rather than being units per second.
-                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 1.3f;
+                        // Speed scales with the fixed physics step, so Stats[0] is tuned against
+                        // that step rather than being units per second.
+                        RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.3f;
                     }
                     if (NormalCurs != 1)
                     {
                         TRgoblin.localScale = new Vector2(16, TRgoblin.localScale.y);
-                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.3f;
+                        RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.3f;
                     }
                     
                 }
@@ -336,12 +336,12 @@ public class ratAtack : MonoBehaviour
                         if (NormalCurs == 1)
                         {
                             TRgoblin.localScale = new Vector2(-16, TRgoblin.localScale.y);
-                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 1.5f;
+                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 1.5f;
                         }
                         if (NormalCurs != 1)
                         {
                             TRgoblin.localScale = new Vector2(16, TRgoblin.localScale.y);
-                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 1.5f;
+                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 1.5f;
                         }
                     }
                     else
@@ -349,12 +349,12 @@ public class ratAtack : MonoBehaviour
                         if (NormalCurs == 1)
                         {
                             TRgoblin.localScale = new Vector2(16, TRgoblin.localScale.y);
-                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.deltaTime * 2;
+                            RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime * 2;
                         }
                         if (NormalCurs != 1)
                         {
                             TRgoblin.localScale = new Vector2(-16, TRgoblin.localScale.y);
-                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.deltaTime * 2;
+                            RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime * 2;
                         }
                     }
                 }
@@ -418,7 +418,7 @@ public class ratAtack : MonoBehaviour
                             // Walking speed is only applied on the ground, so knockback and jumps
                             // are not cancelled mid-air.
                             if(RBgoblin.velocity.y == 0)
-                            RBgoblin.velocity = (Vector2.left * Stats[0] * Time.deltaTime);
+                            RBgoblin.velocity = (Vector2.left * Stats[0] * Time.fixedDeltaTime);
                         }
                     }
                 }
@@ -474,7 +474,7 @@ public class ratAtack : MonoBehaviour
                         else
                         {
                             if(RBgoblin.velocity.y == 0)
-                            RBgoblin.velocity = (Vector2.right * Stats[0] * Time.deltaTime);
+                            RBgoblin.velocity = (Vector2.right * Stats[0] * Time.fixedDeltaTime);
                         }
                     }
                 }

@@ -108,6 +108,8 @@ namespace UnityEngine
         /// <summary>The host's step, scaled by timeScale.</summary>
         public static float deltaTime => Engine.Step * timeScale;
         public static float timeScale = 1f;
+        /// <summary>The physics step, the engine's default 0.02 s.</summary>
+        public static float fixedDeltaTime = 0.02f;
     }
 
     public static class Debug

@@ -296,9 +296,9 @@ public class BagAtack : MonoBehaviour {
 							if(Stats[3] > 0){
 								Stats[3] -= Time.deltaTime;
 							}
-							// Attack cooldown: damage lands when Stats[3] goes below zero, then it
+							// Attack cooldown: damage lands when Stats[3] reaches zero, then it
 							// restarts at 2 s regardless of the enemy type's starting value.
-							if(Stats[3] < 0){
+							if(Stats[3] <= 0){
 								// Barricade damage is truncated to int, so an attack of 8.8 deals
 								// 8.
 								bildStockabe.HP[2] -= (int)Stats[2];
@@ -313,7 +313,7 @@ public class BagAtack : MonoBehaviour {
 						if(Stats[3] > 0){
 							Stats[3] -= Time.deltaTime;
 						}
-						if(Stats[3] < 0){
+						if(Stats[3] <= 0){
 							Tower.HPTower -= Stats[2];
 							Stats[3] = 2;
 						}
@@ -328,7 +328,7 @@ public class BagAtack : MonoBehaviour {
 							if(Stats[3] > 0){
 								Stats[3] -= Time.deltaTime;
 							}
-							if(Stats[3] < 0){
+							if(Stats[3] <= 0){
 								bildStockabe.HP[3] -= (int)Stats[2];
 								Stats[3] = 2;
 							}
@@ -341,7 +341,7 @@ public class BagAtack : MonoBehaviour {
 						if(Stats[3] > 0){
 							Stats[3] -= Time.deltaTime;
 						}
-						if(Stats[3] < 0){
+						if(Stats[3] <= 0){
 							Tower.HPTower -= Stats[2];
 							Stats[3] = 2;
 						}

@@ -344,10 +344,10 @@ public class BatAtack : MonoBehaviour {
 					if (Stan==false&&BERNtime<=0&&Shoktime<=0){
 						if (Barrier==true){
 							RBgoblin.velocity=Vector3.zero;
-							// Strikes happen when the timer drops below zero, then it resets to 2
+							// Strikes happen when the timer reaches zero, then it resets to 2
 							// s; the first strike uses the per-type start value from Stat.
 							if (Stats[3]>0) {Stats[3]-=Time.deltaTime;}
-							if (Stats[3]<0){
+							if (Stats[3]<= 0){
 								// HP[2] is the barrier on the NormalCurs 1 side and HP[3] the
 								// barrier on the other side.
 								bildStockabe.HP[2]-=(int)Stats[2];
@@ -365,7 +365,7 @@ public class BatAtack : MonoBehaviour {
 					// its HP reaches zero.
 					if (Tower.HPTower>0.0f&&Shoktime<=0&&Stan==false){
 						if (Stats[3]>0) {Stats[3]-=Time.deltaTime;}
-						if (Stats[3]<0){
+						if (Stats[3]<= 0){
 							Tower.HPTower-=Stats[2];
 							Stats[3]=2;
 						}
@@ -378,7 +378,7 @@ public class BatAtack : MonoBehaviour {
 						if (Barrier==true){
 							RBgoblin.velocity=Vector3.zero;
 							if (Stats[3]>0) {Stats[3]-=Time.deltaTime;}
-							if (Stats[3]<0){
+							if (Stats[3]<= 0){
 								bildStockabe.HP[3]-=(int)Stats[2];
 								Stats[3]=2;
 							}
@@ -392,7 +392,7 @@ public class BatAtack : MonoBehaviour {
 				else{
 					if (Tower.HPTower>0.0f&&Shoktime<=0&&Stan==false){
 						if (Stats[3]>0) {Stats[3]-=Time.deltaTime;}
-						if (Stats[3]<0){
+						if (Stats[3]<= 0){
 							Tower.HPTower-=Stats[2];
 							Stats[3]=2;
 						}

@@ -310,10 +310,10 @@ public class BigBagAtack : MonoBehaviour {
 							if (Stats[3] > 0) {
 								Stats[3] -= Time.deltaTime;
 							}
-							// The test uses < 0, not <= 0, so an attack lands on the frame the
-							// countdown first goes below zero. After the first strike the
+							// The test uses <= 0, so an attack lands on the frame the
+							// countdown first reaches zero. After the first strike the
 							// countdown restarts at 2 s, whatever the type's starting value was.
-							if( Stats[3] < 0){
+							if( Stats[3] <= 0){
 								// Barrier damage is cast to int, so any fractional part from wave
 								// scaling is dropped. Tower damage below uses the full float.
 								bildStockabe.HP[2] -=(int)Stats[2];
@@ -327,7 +327,7 @@ public class BigBagAtack : MonoBehaviour {
 					if (Stats[3] > 0) {
 						Stats[3] -= Time.deltaTime;
 					}
-					if( Stats[3] < 0){
+					if( Stats[3] <= 0){
 						Tower.HPTower -= Stats[2];
 						Stats[3] = 2;
 					}
@@ -341,7 +341,7 @@ public class BigBagAtack : MonoBehaviour {
 							if (Stats[3] > 0) {
 								Stats[3] -= Time.deltaTime;
 							}
-							if(Stats[3] < 0){
+							if(Stats[3] <= 0){
 								bildStockabe.HP[3] -=(int)Stats[2];
 								Stats[3] = 2;
 							}
@@ -353,7 +353,7 @@ public class BigBagAtack : MonoBehaviour {
 					if (Stats[3] > 0) {
 						Stats[3] -= Time.deltaTime;
 					}
-					if( Stats[3] < 0){
+					if( Stats[3] <= 0){
 						Tower.HPTower -= Stats[2];
 						Stats[3] = 2;
 					}

@@ -419,14 +419,14 @@ public class BigBatAtack : MonoBehaviour
                         if (Barrier == true)
                         {
                             RBgoblin.velocity = Vector2.zero;
-                            // Stats[3] is an attack cooldown: it counts down to below zero, deals
+                            // Stats[3] is an attack cooldown: it counts down to zero, deals
                             // one hit and resets to 2 s. Its first value from Stat only delays the
                             // first strike.
                             if (Stats[3] > 0)
                             {
                                 Stats[3] -= Time.deltaTime;
                             }
-                            if (Stats[3] < 0)
+                            if (Stats[3] <= 0)
                             {
                                 // The left-side barrier takes damage in slot 2 and the right-side
                                 // barrier in slot 3, and the damage is cut to an int.
@@ -446,7 +446,7 @@ public class BigBatAtack : MonoBehaviour
                     {
                         Stats[3] -= Time.deltaTime;
                     }
-                    if (Stats[3] < 0)
+                    if (Stats[3] <= 0)
                     {
                         Tower.HPTower -= Stats[2];
                         Stats[3] = 2;
@@ -467,7 +467,7 @@ public class BigBatAtack : MonoBehaviour
 
                                 Stats[3] -= Time.deltaTime;
                             }
-                            if (Stats[3] < 0)
+                            if (Stats[3] <= 0)
                             {
                                 bildStockabe.HP[3] -= (int)Stats[2];
                                 Stats[3] = 2;
@@ -485,7 +485,7 @@ public class BigBatAtack : MonoBehaviour
                     {
                         Stats[3] -= Time.deltaTime;
                     }
-                    if (Stats[3] < 0)
+                    if (Stats[3] <= 0)
                     {
                         Tower.HPTower -= Stats[2];
                         Stats[3] = 2;

@@ -466,12 +466,12 @@ if (TRgoblin.localPosition.x > BehindePlace)
 
                                 // Stats[3] counts down between strikes. The first strike comes
                                 // after the per-type delay from Stat(), then every 2 s. The test
-                                // is strictly below zero, so an exact 0 waits one more frame.
+                                // is <= 0, so an exact 0 strikes too.
                                 if (Stats[3] > 0)
                                 {
                                     Stats[3] -= Time.deltaTime;
                                 }
-                                if (Stats[3] < 0)
+                                if (Stats[3] <= 0)
                                 {
                                     // The barrier in front takes HP[3] and the one behind takes
                                     // HP[2]. Damage is cut to int, so fractional damage values are
@@ -492,7 +492,7 @@ if (TRgoblin.localPosition.x > BehindePlace)
                         {
                             Stats[3] -= Time.deltaTime;
                         }
-                        if (Stats[3] < 0)
+                        if (Stats[3] <= 0)
                         {
                             Tower.HPTower -= Stats[2];
                             Stats[3] = 2;
@@ -513,7 +513,7 @@ if (TRgoblin.localPosition.x > BehindePlace)
                                 {
                                     Stats[3] -= Time.deltaTime;
                                 }
-                                if (Stats[3] < 0)
+                                if (Stats[3] <= 0)
                                 {
                                     bildStockabe.HP[2] -= (int)Stats[2];
                                     Stats[3] = 2;
@@ -531,7 +531,7 @@ if (TRgoblin.localPosition.x > BehindePlace)
                         {
                             Stats[3] -= Time.deltaTime;
                         }
-                        if (Stats[3] < 0)
+                        if (Stats[3] <= 0)
                         {
                             Tower.HPTower -= Stats[2];
                             Stats[3] = 2;

@@ -328,10 +328,10 @@ public class BigGarpyAtack : MonoBehaviour {
 							if (Stats[3] > 0) {
 								Stats[3] -= Time.deltaTime;
 							}
-							// The pause is checked with < 0 and not <= 0. A timer that lands
-							// exactly on 0 stays there and never strikes again. Between strikes it
+							// The pause is checked with <= 0, so a timer that lands exactly on 0
+							// strikes as well. Between strikes it
 							// is reset to 2 s, and the first wait comes from the type's Stats[3].
-							if (Stats[3] < 0) {
+							if (Stats[3] <= 0) {
 								// Coming from the right it damages barrier index 3, and from the
 								// left (line 332) it damages index 2. The float damage is
 								// truncated to an int.
@@ -351,7 +351,7 @@ public class BigGarpyAtack : MonoBehaviour {
 							if (Stats[3] > 0) {
 								Stats[3] -= Time.deltaTime;
 							}
-							if (Stats[3] < 0) {
+							if (Stats[3] <= 0) {
 								Tower.HPTower -= Stats[2];
 								Stats[3] = 2;
 							}
@@ -369,7 +369,7 @@ public class BigGarpyAtack : MonoBehaviour {
 							if (Stats[3] > 0) {
 								Stats[3] -= Time.deltaTime;
 							}
-							if (Stats[3] < 0) {
+							if (Stats[3] <= 0) {
 								bildStockabe.HP[2] -= (int)Stats[2];
 								Stats[3] = 2;
 							}
@@ -386,7 +386,7 @@ public class BigGarpyAtack : MonoBehaviour {
 							if (Stats[3] > 0) {
 								Stats[3] -= Time.deltaTime;
 							}
-							if (Stats[3] < 0) {
+							if (Stats[3] <= 0) {
 								Tower.HPTower -= Stats[2];
 								Stats[3] = 2;
 							}

@@ -348,9 +348,9 @@ public class BigRatAtack : MonoBehaviour
                             {
                                 Stats[3] -= Time.deltaTime;
                             }
-                            // The attack timer fires once it drops below zero and then resets to 2
+                            // The attack timer fires once it reaches zero and then resets to 2
                             // seconds. The first hit waits for the per-type Delay from Stat.
-                            if (Stats[3] < 0)
+                            if (Stats[3] <= 0)
                             {
                                 // Barricade HP is an integer, so damage is cut down to whole
                                 // points: 44 * 1.1 = 48.4 deals 48.
@@ -383,7 +383,7 @@ public class BigRatAtack : MonoBehaviour
                         {
                             Stats[3] -= Time.deltaTime;
                         }
-                        if (Stats[3] < 0)
+                        if (Stats[3] <= 0)
                         {
                             Tower.HPTower -= Stats[2];
                             Stats[3] = 2;
@@ -406,7 +406,7 @@ public class BigRatAtack : MonoBehaviour
                             {
                                 Stats[3] -= Time.deltaTime;
                             }
-                            if (Stats[3] < 0)
+                            if (Stats[3] <= 0)
                             {
                                 bildStockabe.HP[0] -= (int)Stats[2];
                                 Stats[3] = 2;
@@ -429,7 +429,7 @@ public class BigRatAtack : MonoBehaviour
                         {
                             Stats[3] -= Time.deltaTime;
                         }
-                        if (Stats[3] < 0)
+                        if (Stats[3] <= 0)
                         {
                             Tower.HPTower -= Stats[2];
                             Stats[3] = 2;

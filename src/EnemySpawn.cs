@@ -77,13 +77,12 @@ public class EnemySpawn: MonoBehaviour
                 // reload 
                 if (Spawntime[0] > 0) 
                 {
-                    // The countdown stops at or below zero and the spawn check needs it strictly
-                    // below zero, so a timer landing exactly on 0 stops the channel for good.
+                    // The countdown stops at or below zero, where the spawn check below passes.
                     Spawntime[0] -= Time.deltaTime;
                 }
 
                 // Gobin or Orc 
-                if (Spawntime[0] < 0 && GS == GameStates.Wave)
+                if (Spawntime[0] <= 0 && GS == GameStates.Wave)
                 {
                     // Gobin squad
                     if (SquadTurn[0] == 1)
@@ -105,7 +104,7 @@ public class EnemySpawn: MonoBehaviour
                     }
 
                     // Wolf or WerWolfWave
-                    if (Spawntime[0] < 0 && GS == GameStates.Wave && SquadTurn[0] == 2) 
+                    if (Spawntime[0] <= 0 && GS == GameStates.Wave && SquadTurn[0] == 2) 
                     {
                         // WolfWave
                         if (SpawnedFrom[0] % 3 != 0) 
@@ -132,7 +131,7 @@ public class EnemySpawn: MonoBehaviour
                 }
 
                 // Spider or bigSpider spawn 
-                if (Spawntime[1] < 0 && GS == GameStates.Wave) 
+                if (Spawntime[1] <= 0 && GS == GameStates.Wave) 
                 {
 
                     // spider squad
@@ -152,7 +151,7 @@ public class EnemySpawn: MonoBehaviour
                     }
 
                     //Rat or BigRat spawned 
-                    if(Spawntime[1] < 0 && GS == GameStates.Wave && SquadTurn[1] == 2) 
+                    if(Spawntime[1] <= 0 && GS == GameStates.Wave && SquadTurn[1] == 2) 
                     {
                         // Rat wave 
                         if (SpawnedFrom[1] % 3 != 0) 
@@ -180,7 +179,7 @@ public class EnemySpawn: MonoBehaviour
                 }
 
                 // Bat and BigBat Spawned
-                if (Spawntime[2] < 0 && GS == GameStates.Wave) 
+                if (Spawntime[2] <= 0 && GS == GameStates.Wave) 
                 {
                     // Bat squad 
                     if (SquadTurn[2] == 1) 
@@ -197,7 +196,7 @@ public class EnemySpawn: MonoBehaviour
                         }
                     }
                     // bag
-                    if(Spawntime[2] < 0 && GS == GameStates.Wave && SquadTurn[2] == 2) 
+                    if(Spawntime[2] <= 0 && GS == GameStates.Wave && SquadTurn[2] == 2) 
                     {
                         // Bag wave 
                         if(SpawnedFrom[2] % 3 != 0) 
@@ -227,7 +226,7 @@ public class EnemySpawn: MonoBehaviour
                 }
 
                 // Fly or BigFly spawned
-                if (Spawntime[3] < 0 && GS == GameStates.Wave) 
+                if (Spawntime[3] <= 0 && GS == GameStates.Wave) 
                 {
                     // Fly squad
                     if (SquadTurn[3] == 1) 
@@ -245,7 +244,7 @@ public class EnemySpawn: MonoBehaviour
                         }
                     }
                     // Garpy 
-                    if(Spawntime[3] < 0 && GS == GameStates.Wave && SquadTurn[3] == 2) 
+                    if(Spawntime[3] <= 0 && GS == GameStates.Wave && SquadTurn[3] == 2) 
                     {
                         // Garpy wave 
                         if(SpawnedFrom[3] % 3 != 0) 

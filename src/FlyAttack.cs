@@ -413,13 +413,13 @@ public class FlyAttack : MonoBehaviour {
                         {
                             RBgoblin.velocity = Vector3.zero;
                             // Stats[3] is the attack cooldown. It is first set from FlyTypes, then
-                            // reset to 2 s after each hit. A hit lands on the frame the timer goes
-                            // below zero, not when it reaches exactly zero.
+                            // reset to 2 s after each hit. A hit lands on the frame the timer reaches
+                            // zero.
                             if (Stats[3] > 0f)
                             {
                                 Stats[3] -= Time.deltaTime;
                             }
-                            if (Stats[3] < 0)
+                            if (Stats[3] <= 0)
                             {
                                 // The forward side damages barrier index 3 and the rear side
                                 // (further down) damages index 2. The damage is truncated to int.
@@ -444,7 +444,7 @@ public class FlyAttack : MonoBehaviour {
                         {
                             Stats[3] -= Time.deltaTime;
                         }
-                        if (Stats[3] < 0)
+                        if (Stats[3] <= 0)
                         {
                             Tower.HPTower -= Stats[2];
                             Stats[3] = 2f;
@@ -467,7 +467,7 @@ public class FlyAttack : MonoBehaviour {
                             {
                                 Stats[3] -= Time.deltaTime;
                             }
-                            if (Stats[3] < 0)
+                            if (Stats[3] <= 0)
                             {
                                 bildStockabe.HP[2] -= (int)Stats[2];
                                 Stats[3] = 2f;
@@ -487,7 +487,7 @@ public class FlyAttack : MonoBehaviour {
                         {
                             Stats[3] -= Time.deltaTime;
                         }
-                        if (Stats[3] < 0)
+                        if (Stats[3] <= 0)
                         {
                             Tower.HPTower -= Stats[2];
                             Stats[3] = 2f;

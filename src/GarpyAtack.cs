@@ -222,7 +222,7 @@ public class GarpyAtack : MonoBehaviour
                             if (Stats[3] > 0) { Stats[3] -= Time.deltaTime; }
                             // Wall damage is truncated to an int, so the fractional part of the
                             // wave bonus is lost (15 × 1.1 = 16.5 deals 16).
-                            if (Stats[3] < 0) { bildStockabe.HP[3] -= (int)Stats[2]; Stats[3] = 2; }
+                            if (Stats[3] <= 0) { bildStockabe.HP[3] -= (int)Stats[2]; Stats[3] = 2; }
                         }
                         else RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime;
                     }
@@ -230,7 +230,7 @@ public class GarpyAtack : MonoBehaviour
                 else if (Tower.HPTower > 0 && Shoktime <= 0 && Stan == false)
                 {
                     if (Stats[3] > 0) { Stats[3] -= Time.deltaTime; }
-                    if (Stats[3] < 0) { Tower.HPTower -= Stats[2]; Stats[3] = 2; }
+                    if (Stats[3] <= 0) { Tower.HPTower -= Stats[2]; Stats[3] = 2; }
                 }
             }
             if (NormalCurs != 1)
@@ -241,7 +241,7 @@ public class GarpyAtack : MonoBehaviour
                     {
                         if (Barrier == true) { RBgoblin.velocity = Vector3.zero;
                             if (Stats[3] > 0) { Stats[3] -= Time.deltaTime; }
-                            if (Stats[3] < 0) { bildStockabe.HP[2] -= (int)Stats[2]; Stats[3] = 2; }
+                            if (Stats[3] <= 0) { bildStockabe.HP[2] -= (int)Stats[2]; Stats[3] = 2; }
                         }
                         else RBgoblin.velocity = Vector2.right * Stats[0] * Time.fixedDeltaTime;
                     }
@@ -249,7 +249,7 @@ public class GarpyAtack : MonoBehaviour
                 else if (Tower.HPTower > 0 && Shoktime <= 0 && Stan == false)
                 {
                     if (Stats[3] > 0) { Stats[3] -= Time.deltaTime; }
-                    if (Stats[3] < 0) { Tower.HPTower -= Stats[2]; Stats[3] = 2; }
+                    if (Stats[3] <= 0) { Tower.HPTower -= Stats[2]; Stats[3] = 2; }
                 }
             }
          

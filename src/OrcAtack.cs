@@ -407,9 +407,8 @@ using System;
                                 }
                                 // The timer first counts down from the per-type value in Stat.
                                 // After the first strike it always resets to 2 seconds. The check
-                                // is strictly less than zero, so a timer that lands on exactly 0
-                                // strikes one frame later.
-                                if (Stats[3] < 0)
+                                // is <= 0, so a timer that lands on exactly 0 strikes too.
+                                if (Stats[3] <= 0)
                                 {
                                     // The damage is cast to int for the barrier's HP array, so
                                     // fractional scaled damage is dropped: 25 × 1.05 = 26.25
@@ -438,7 +437,7 @@ using System;
                             {
                                 Stats[3] -= Time.deltaTime;
                             }
-                            if (Stats[3] < 0)
+                            if (Stats[3] <= 0)
                             {
                                 // The tower takes the full fractional damage, unlike the barriers.
                                 Tower.HPTower -= Stats[2];
@@ -460,7 +459,7 @@ using System;
                                 {
                                     Stats[3] -= Time.deltaTime;
                                 }
-                                if (Stats[3] < 0)
+                                if (Stats[3] <= 0)
                                 {
                                     bildStockabe.HP[1] -= (int)Stats[2];
                                     Stats[3] = 2;
@@ -483,7 +482,7 @@ using System;
                             {
                                 Stats[3] -= Time.deltaTime;
                             }
-                            if (Stats[3] < 0)
+                            if (Stats[3] <= 0)
                             {
                                 Tower.HPTower -= Stats[2];
                                 Stats[3] = 2;

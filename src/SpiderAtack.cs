@@ -398,9 +398,8 @@ public class SpiderAtack : MonoBehaviour
                             RBgoblin.velocity = Vector3.zero;
                             if (Stats[3] > 0)
                                 Stats[3] -= Time.deltaTime;
-                            // Strict < 0 means the hit lands one frame after the timer passes
-                            // zero, not at exactly zero.
-                            if (Stats[3] < 0)
+                            // <= 0 means the hit lands on the frame the timer reaches zero.
+                            if (Stats[3] <= 0)
                             {
                                 bildStockabe.HP[1] -= (int)Stats[2];
                                 Stats[3] = 2;
@@ -426,7 +425,7 @@ public class SpiderAtack : MonoBehaviour
                     { 
                         if (Stats[3] > 0)
                             Stats[3] -= Time.deltaTime;
-                        if (Stats[3] < 0)
+                        if (Stats[3] <= 0)
                         {
                             Tower.HPTower -= Stats[2];
                             Stats[3] = 2;
@@ -450,7 +449,7 @@ public class SpiderAtack : MonoBehaviour
                             RBgoblin.velocity = Vector3.zero;
                             if (Stats[3] > 0)
                                 Stats[3] -= Time.deltaTime;
-                            if (Stats[3] < 0)
+                            if (Stats[3] <= 0)
                             {
                                 // Barrier HP index 0 is the one reached from behind, index 1 from
                                 // the front, matching Cube1 and Cube2.
@@ -472,7 +471,7 @@ public class SpiderAtack : MonoBehaviour
 
                         if (Stats[3] > 0)
                             Stats[3] -= Time.deltaTime;
-                        if (Stats[3] < 0)
+                        if (Stats[3] <= 0)
                         {
                             Tower.HPTower -= Stats[2];
                             Stats[3] = 2;

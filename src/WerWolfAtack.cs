@@ -301,7 +301,7 @@ void Punch()
 							if (Stats [3] > 0) {
 								Stats [3] -= Time.deltaTime;
 							}
-							if (Stats [3] < 0) {
+							if (Stats [3] <= 0) {
 								// Barrier HP is an int, so damage is truncated: 31.5 scaled damage
 								// removes 31.
 								bildStockabe.HP [0] -= (int)Stats [2];
@@ -322,7 +322,7 @@ void Punch()
 						if (Stats [3] > 0) {
 							Stats [3] -= Time.deltaTime;
 						}
-						if (Stats [3] < 0) {
+						if (Stats [3] <= 0) {
 							Tower.HPTower -= Stats [2];
 							Stats [3] = 2;
 						}
@@ -337,7 +337,7 @@ void Punch()
 							if (Stats [3] > 0) {
 								Stats [3] -= Time.deltaTime;
 							}
-							if (Stats [3] < 0) {
+							if (Stats [3] <= 0) {
 								bildStockabe.HP [1] -= (int)Stats [2];
 								Stats [3] = 2;
 							}
@@ -352,7 +352,7 @@ void Punch()
 						if (Stats [3] > 0) {
 							Stats [3] -= Time.deltaTime;
 						}
-						if (Stats [3] < 0) {
+						if (Stats [3] <= 0) {
 							Tower.HPTower -= Stats [2];
 							Stats [3] = 2;
 						}

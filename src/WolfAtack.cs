@@ -323,7 +323,7 @@ public class WolfAtack : MonoBehaviour {
                             // value, and every later hit waits 2 s.
                             if (Stats[3] > 0)
                                 Stats[3] -= Time.deltaTime;
-                            if (Stats[3] < 0)
+                            if (Stats[3] <= 0)
                             {
                                 // The left-side barrier is HP[0] and the right-side one is HP[1];
                                 // damage is cast to int, so 16.5 deals 16.
@@ -344,7 +344,7 @@ public class WolfAtack : MonoBehaviour {
                     {
                         if (Stats[3] > 0)
                             Stats[3] -= Time.deltaTime;
-                        if (Stats[3] < 0)
+                        if (Stats[3] <= 0)
                         {
                             Tower.HPTower -= Stats[2];
                             Stats[3] = 2;
@@ -363,7 +363,7 @@ public class WolfAtack : MonoBehaviour {
                             RBgoblin.velocity = Vector3.zero;
                             if (Stats[3] > 0)
                                 Stats[3] -= Time.deltaTime;
-                            if (Stats[3] < 0)
+                            if (Stats[3] <= 0)
                             {
                                 bildStockabe.HP[1] -= (int)Stats[2];
                                 Stats[3] = 2;
@@ -381,7 +381,7 @@ public class WolfAtack : MonoBehaviour {
                     {
                         if (Stats[3] > 0)
                             Stats[3] -= Time.deltaTime;
-                        if (Stats[3] < 0)
+                        if (Stats[3] <= 0)
                         {
                             Tower.HPTower -= Stats[2];
                             Stats[3] = 2;

@@ -340,9 +340,9 @@ public class gobinatack : MonoBehaviour
                             {
                                 RBgoblin.velocity = Vector3.zero;
                                 // Attack timer: it counts down from the type's first delay, hits
-                                // once below zero, then resets to 2 s whatever the type.
+                                // once at zero, then resets to 2 s whatever the type.
                                 if (Stats[3] > 0) Stats[3] -= Time.deltaTime;
-                                if (Stats[3] < 0)
+                                if (Stats[3] <= 0)
                                 {
                                     // Barricade index 0 is the one met when walking right, index 1
                                     // the one met walking left.
@@ -361,7 +361,7 @@ public class gobinatack : MonoBehaviour
                 else if (Tower.HPTower > 0 && Shoktime <= 0 && !Stan)
                 {
                     if (Stats[3] > 0) Stats[3] -= Time.deltaTime;
-                    if (Stats[3] < 0)
+                    if (Stats[3] <= 0)
                     {
                         Tower.HPTower -= Stats[2];
                         Stats[3] = 2f;
@@ -380,7 +380,7 @@ public class gobinatack : MonoBehaviour
                             {
                                 RBgoblin.velocity = Vector3.zero;
                                 if (Stats[3] > 0) Stats[3] -= Time.deltaTime;
-                                if (Stats[3] < 0)
+                                if (Stats[3] <= 0)
                                 {
                                     bildStockabe.HP[1] -= (int)Stats[2];
                                     Stats[3] = 2f;
@@ -397,7 +397,7 @@ public class gobinatack : MonoBehaviour
                 else if (Tower.HPTower > 0 && Shoktime <= 0 && !Stan)
                 {
                     if (Stats[3] > 0) Stats[3] -= Time.deltaTime;
-                    if (Stats[3] < 0)
+                    if (Stats[3] <= 0)
                     {
                         Tower.HPTower -= Stats[2];
                         Stats[3] = 2f;

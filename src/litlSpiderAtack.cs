@@ -370,7 +370,7 @@ public class litlSpiderAtack : MonoBehaviour {
                                 // delay before the first hit.
                                 if (Stats[3] > 0)
                                     Stats[3] -= Time.deltaTime;
-                                if (Stats[3] < 0)
+                                if (Stats[3] <= 0)
                                 {
                                     // On the right side the spider hits barricade slot 1. The
                                     // left-side branch below hits slot 0.
@@ -391,7 +391,7 @@ public class litlSpiderAtack : MonoBehaviour {
                     {
                         if (Stats[3] > 0)
                             Stats[3] -= Time.deltaTime;
-                        if (Stats[3] < 0)
+                        if (Stats[3] <= 0)
                         {
                             Tower.HPTower -= Stats[2];
                             Stats[3] = 2;
@@ -410,7 +410,7 @@ public class litlSpiderAtack : MonoBehaviour {
                             RBgoblin.velocity = Vector2.zero;
                             if (Stats[3] > 0)
                                 Stats[3] -= Time.deltaTime;
-                            if (Stats[3] < 0)
+                            if (Stats[3] <= 0)
                             {
                                 bildStockabe.HP[0] -= (int)Stats[2];
                                 Stats[3] = 2;
@@ -426,7 +426,7 @@ public class litlSpiderAtack : MonoBehaviour {
                 {
                     if (Stats[3] > 0)
                         Stats[3] -= Time.deltaTime;
-                    if (Stats[3] < 0)
+                    if (Stats[3] <= 0)
                     {
                         Tower.HPTower -= Stats[2];
                         Stats[3] = 2;

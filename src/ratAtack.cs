@@ -405,9 +405,8 @@ public class ratAtack : MonoBehaviour
                             {
                                 Stats[3] -= Time.deltaTime;
                             }
-                            // Strictly below zero, so a timer landing exactly on 0 waits one more
-                            // frame.
-                            if (Stats[3] < 0)
+                            // <= 0, so a timer landing exactly on 0 strikes too.
+                            if (Stats[3] <= 0)
                             {
                                 bildStockabe.HP[1] -= (int)Stats[2];
                                 Stats[3] = 2;
@@ -437,7 +436,7 @@ public class ratAtack : MonoBehaviour
                                 {
                                     Stats[3] -= Time.deltaTime;
                                 }
-                                if (Stats[3] < 0)
+                                if (Stats[3] <= 0)
                                 {
                                     Tower.HPTower -= Stats[2];
                                     Stats[3] = 2;
@@ -465,7 +464,7 @@ public class ratAtack : MonoBehaviour
                             {
                                 Stats[3] -= Time.deltaTime;
                             }
-                            if (Stats[3] < 0)
+                            if (Stats[3] <= 0)
                             {
                                 bildStockabe.HP[0] -= (int)Stats[2];
                                 Stats[3] = 2;
@@ -492,7 +491,7 @@ public class ratAtack : MonoBehaviour
                                 {
                                     Stats[3] -= Time.deltaTime;
                                 }
-                                if (Stats[3] < 0)
+                                if (Stats[3] <= 0)
                                 {
 
                                     Tower.HPTower -= Stats[2];

@@ -90,12 +90,13 @@ public class BagAtack : MonoBehaviour {
 				// a float, so the modulo is exact only while the count stays whole.
 				if(attacks % Stats[4] == 0){
 					kick();
-				}
-				mStan();
-				if(playerActions.TR.localPosition.x < TRgoblin.localPosition.x){
-					RBgoblin.AddForce(Vector2.right*3500f);
 				}else{
-					RBgoblin.AddForce(Vector2.left*3500f);
+					mStan();
+					if(playerActions.TR.localPosition.x < TRgoblin.localPosition.x){
+						RBgoblin.AddForce(Vector2.right*3500f);
+					}else{
+						RBgoblin.AddForce(Vector2.left*3500f);
+					}
 				}
 			}
 			// Combo and attack boxes are matched by name with the current weapon index appended,

@@ -106,14 +106,16 @@ public class BatAtack : MonoBehaviour {
 				if (attacks%Stats[4]==0){
 					kick();
 				}
-				mStan();
-				Vector3 heroTr = playerActions.TR.localPosition;
-				if (heroTr.x<TRgoblin.localPosition.x){
-					RBgoblin.AddForce(Vector2.right * 3500);
-
-				}
 				else{
-					RBgoblin.AddForce(Vector2.left * 3500);
+					mStan();
+					Vector3 heroTr = playerActions.TR.localPosition;
+					if (heroTr.x<TRgoblin.localPosition.x){
+						RBgoblin.AddForce(Vector2.right * 3500);
+
+					}
+					else{
+						RBgoblin.AddForce(Vector2.left * 3500);
+					}
 				}
 
 			}

@@ -102,12 +102,13 @@ public class BigBagAtack : MonoBehaviour {
 				// Stats[4], so the next check kicks.
 				if (attacks % Stats[4] == 0) {
 					kick ();
-				}
-				mStan ();
-				if (playerActions.TR.localPosition.x < TRgoblin.localPosition.x) {
-					RBgoblin.AddForce (Vector2.right * 3500);
 				} else {
-					RBgoblin.AddForce (Vector2.left * 3500);
+					mStan ();
+					if (playerActions.TR.localPosition.x < TRgoblin.localPosition.x) {
+						RBgoblin.AddForce (Vector2.right * 3500);
+					} else {
+						RBgoblin.AddForce (Vector2.left * 3500);
+					}
 				}
 			}
 			// Combo subtracts its own damage on top of the HeroDamage taken here. So InHeand 0

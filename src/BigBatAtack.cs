@@ -128,14 +128,17 @@ public class BigBatAtack : MonoBehaviour
                 {
                     kick();
                 }
-                mStan(); 
-                if (playerActions.TR.localPosition.x < TRgoblin.localPosition.x)
-                {
-                    RBgoblin.AddForce(Vector2.right * 3500);
-                }
                 else
                 {
-                    RBgoblin.AddForce(Vector2.left * 3500);
+                    mStan(); 
+                    if (playerActions.TR.localPosition.x < TRgoblin.localPosition.x)
+                    {
+                        RBgoblin.AddForce(Vector2.right * 3500);
+                    }
+                    else
+                    {
+                        RBgoblin.AddForce(Vector2.left * 3500);
+                    }
                 }
             }
             // The trigger name is matched against the weapon index, so only the combo box for the

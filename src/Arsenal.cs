@@ -86,6 +86,7 @@ public class Arsenal : MonoBehaviour
         if (!playerActions.Arsenal)
         {
             ArsenalScreen.localPosition = new Vector2(0, +2000);
+            Opened = false;
         }
     }
 

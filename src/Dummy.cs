@@ -37,9 +37,9 @@ public class Dummy : MonoBehaviour
             {
                 // Bonus starts at 1 and each point adds 0.1, so (Bonus - 1) * 10 is roughly the
                 // points spent, e.g. Bonus 1.5 gives 5 and lights segments 1 to 4. Tiers sit 12
-                // apart up to 36, then 48 and 64, so each full set of 12 points moves a segment to
+                // apart up to 60, so each full set of 12 points moves a segment to
                 // the next colour.
-                if (i + 64 < (playerActions.Bonus[0] - 1) * 10) Speed[i - 1].color = new Color(1f, 1f, 0.5f);
+                if (i + 60 < (playerActions.Bonus[0] - 1) * 10) Speed[i - 1].color = new Color(1f, 1f, 0.5f);
                 else if (i + 48 < (playerActions.Bonus[0] - 1) * 10) Speed[i - 1].color = new Color(1f, 0.5f, 1f);
                 else if (i + 36 < (playerActions.Bonus[0] - 1) * 10) Speed[i - 1].color = new Color(0.5f, 1f, 1f);
                 else if (i + 24 < (playerActions.Bonus[0] - 1) * 10) Speed[i - 1].color = new Color(0.5f, 0.5f, 1f);
@@ -51,7 +51,7 @@ public class Dummy : MonoBehaviour
         {
             for (int i = 1; i < 13; i++)
             {
-                if (i + 64 < (playerActions.Bonus[1] - 1) * 10) Damege[i - 1].color = new Color(1f, 1f, 0.5f);
+                if (i + 60 < (playerActions.Bonus[1] - 1) * 10) Damege[i - 1].color = new Color(1f, 1f, 0.5f);
                 else if (i + 48 < (playerActions.Bonus[1] - 1) * 10) Damege[i - 1].color = new Color(1f, 0.5f, 1f);
                 else if (i + 36 < (playerActions.Bonus[1] - 1) * 10) Damege[i - 1].color = new Color(0.5f, 1f, 1f);
                 else if (i + 24 < (playerActions.Bonus[1] - 1) * 10) Damege[i - 1].color = new Color(0.5f, 0.5f, 1f);
@@ -63,7 +63,7 @@ public class Dummy : MonoBehaviour
         {
             for (int i = 1; i < 13; i++)
             {
-                if (i + 64 < (playerActions.Bonus[2] - 1) * 10) Punch[i - 1].color = new Color(1f, 1f, 0.5f);
+                if (i + 60 < (playerActions.Bonus[2] - 1) * 10) Punch[i - 1].color = new Color(1f, 1f, 0.5f);
                 else if (i + 48 < (playerActions.Bonus[2] - 1) * 10) Punch[i - 1].color = new Color(1f, 0.5f, 1f);
                 else if (i + 36 < (playerActions.Bonus[2] - 1) * 10) Punch[i - 1].color = new Color(0.5f, 1f, 1f);
                 else if (i + 24 < (playerActions.Bonus[2] - 1) * 10) Punch[i - 1].color = new Color(0.5f, 0.5f, 1f);
@@ -75,7 +75,7 @@ public class Dummy : MonoBehaviour
         {
             for (int i = 1; i < 13; i++)
             {
-                if (i + 64 < (playerActions.Bonus[3] - 1) * 10) Stamin[i - 1].color = new Color(1f, 1f, 0.5f);
+                if (i + 60 < (playerActions.Bonus[3] - 1) * 10) Stamin[i - 1].color = new Color(1f, 1f, 0.5f);
                 else if (i + 48 < (playerActions.Bonus[3] - 1) * 10) Stamin[i - 1].color = new Color(1f, 0.5f, 1f);
                 else if (i + 36 < (playerActions.Bonus[3] - 1) * 10) Stamin[i - 1].color = new Color(0.5f, 1f, 1f);
                 else if (i + 24 < (playerActions.Bonus[3] - 1) * 10) Stamin[i - 1].color = new Color(0.5f, 0.5f, 1f);

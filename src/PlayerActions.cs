@@ -258,23 +258,22 @@ public class PlayerActions : MonoBehaviour
 		if (Less0S)
 		{
 			Hstats[0] /= 1.5f;
-			// HeroDamage is recomputed from Hstats[1] every frame, so this divide only lasts until
-			// the next Update.
-			HeroDamage /= 3f;
+			// HeroDamage is recomputed from Hstats[1] every frame, so the base damage is divided.
+			Hstats[1] /= 3f;
 			Hstats[2] /= 4f;
 			Less0S = false;
 		}
 	}
 
 	/// <summary>
-	/// Gives back the speed and punch that StaminLow divided by 1.5 and 4.
+	/// Gives back the speed, damage and punch that StaminLow divided by 1.5, 3 and 4.
 	/// </summary>
 	private void StaminNorm()
 	{
 		if (More0S)
 		{
 			Hstats[0] *= 1.5f;
-			HeroDamage *= 1.5f;
+			Hstats[1] *= 3f;
 			Hstats[2] *= 4f;
 			More0S = false;
 		}
@@ -327,8 +326,8 @@ public class PlayerActions : MonoBehaviour
 				floar = 1f;
 			}
 		}
-		// Rebuilt every frame from base damage and bonuses, which overwrites any stamina penalty
-		// applied to HeroDamage.
+		// Rebuilt every frame from base damage and bonuses, so the stamina penalty on the base
+		// damage carries into it.
 		HeroDamage = Hstats[1] * (Bonus[1] + WeaponBonus[1]);
 		if (LevelUpTime > 0f)
 		{

@@ -656,7 +656,7 @@ if (TRgoblin.localPosition.x > BehindePlace)
         DropRes(0);
 
         Enemydies = true;
-        // Experience is added 0.9 s later, before the object is destroyed at 1 s. Type 4 gives 20 and the
+        // Experience is added 0.9 s later, before the Destroy at 1 s. Type 4 gives 20 and the
         // others give 10. The total is saved to PlayerPrefs each time.
         Invoke("AddEXP", 0.9f);
         Destroy(gameObject, 1);

@@ -279,7 +279,7 @@ public class litlSpiderAtack : MonoBehaviour {
                     if (NormalCurs == 1)
                     {
                         TRgoblin.localScale = new Vector2(+16, TRgoblin.localScale.y);
-                        // Velocity is multiplied by the fixed physics step, so Stats[0] is large (1300 and up).
+                        // Velocity is multiplied by the physics step, so Stats[0] is large (1300 and up).
                         // Changing it to units per second would mean rescaling every speed.
                         RBgoblin.velocity = Vector2.left * Stats[0] * Time.fixedDeltaTime* 1.3F;
                     }

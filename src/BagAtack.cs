@@ -521,13 +521,13 @@ public class BagAtack : MonoBehaviour {
 	/// gold, 7 stun time. Only speed, HP and attack scale with the wave.
 	/// </summary>
 	public void Stat(){
-	// Speed scaling steps every 5 waves: wavenum 12 gives 12 - 2 = 10, so Speed = 1.10 and every
+	// waveBonus steps every 5 waves: wavenum 12 gives 12 - 2 = 10, so waveBonus = 1.10 and every
 	// scaled stat is 10% higher; waves 0-4 give 1.0.
-	float Speed = 1+(wave.wavenum - wave.wavenum %5f)/100f;
+	float waveBonus = 1+(wave.wavenum - wave.wavenum %5f)/100f;
 		if(BagTypes == 1){// Gobli 00
-			Stats[0] = 1200*Speed;//Speed
-			Stats[1] = 100*Speed;//HP
-			Stats[2] = 8*Speed;// Attack
+			Stats[0] = 1200*waveBonus;//Speed
+			Stats[1] = 100*waveBonus;//HP
+			Stats[2] = 8*waveBonus;// Attack
 			Stats[3] = 1;// TimeForDmgToH
 			Stats[4] = 3;// Mini Boss attack
 			Stats[5] = 0;// Equipment %
@@ -535,9 +535,9 @@ public class BagAtack : MonoBehaviour {
 			Stats[7] = 3;// Stantime
 		}
 		if(BagTypes == 2){// Gobli tower 01
-			Stats[0] = 2000*Speed;// Speed
-			Stats[1] = 100*Speed;// HP
-			Stats[2] = 8*Speed;// Attack
+			Stats[0] = 2000*waveBonus;// Speed
+			Stats[1] = 100*waveBonus;// HP
+			Stats[2] = 8*waveBonus;// Attack
 			Stats[3] = 0.7f;// TimeForDmgToH
 			Stats[4] = 3;// Mini Boss attack
 			Stats[5] = 0;// Equipment %
@@ -545,9 +545,9 @@ public class BagAtack : MonoBehaviour {
 			Stats[7] = 3;// Stantime
 		}
 		if(BagTypes == 3){// Gobli Shild 10
-			Stats[0] = 1100*Speed;// Speed
-			Stats[1] = 180*Speed;// HP
-			Stats[2] = 16*Speed;// Attack
+			Stats[0] = 1100*waveBonus;// Speed
+			Stats[1] = 180*waveBonus;// HP
+			Stats[2] = 16*waveBonus;// Attack
 			Stats[3] = 1;// TimeForDmgToH   
 			Stats[4] = 3;// Mini Boss attack
 			Stats[5] = 0;// Equipment %
@@ -555,9 +555,9 @@ public class BagAtack : MonoBehaviour {
 			Stats[7] = 3;// Stantime
 		}
 		if(BagTypes == 4){// Gobli Big Shild 11
-			Stats[0] = 1200*Speed;// Speed
-			Stats[1] = 210*Speed;// HP
-			Stats[2] = 20*Speed;// Attack
+			Stats[0] = 1200*waveBonus;// Speed
+			Stats[1] = 210*waveBonus;// HP
+			Stats[2] = 20*waveBonus;// Attack
 			Stats[3] = 0.6f;// TimeForDmgToH
 			Stats[4] = 4;// Mini Boss attack
 			Stats[5] = 0;// Equipment %

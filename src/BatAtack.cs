@@ -538,11 +538,11 @@ public class BatAtack : MonoBehaviour {
 	{
 		// Wave scaling rises only every 5 waves: wave 7 gives 1 + (7 - 2)/100 = 1.05, and waves 5
 		// to 9 all give 1.05.
-		float multipliers = 1 + (wave.wavenum -(wave.wavenum%5f))/100f;
+		float waveBonus = 1 + (wave.wavenum -(wave.wavenum%5f))/100f;
 		if (BatTypes == 1) {
-			Stats[0] = 950*multipliers;
-			Stats[1] = 120*multipliers;
-			Stats[2] = 20*multipliers;
+			Stats[0] = 950*waveBonus;
+			Stats[1] = 120*waveBonus;
+			Stats[2] = 20*waveBonus;
 			Stats[3] = 3;
 			Stats[4] = 4;
 			Stats[5] = 0;
@@ -550,9 +550,9 @@ public class BatAtack : MonoBehaviour {
 			Stats[7] = 4;
 		}
 		if (BatTypes == 2) {
-			Stats[0] = 1600*multipliers;
-			Stats[1] = 120*multipliers;
-			Stats[2] = 20*multipliers;
+			Stats[0] = 1600*waveBonus;
+			Stats[1] = 120*waveBonus;
+			Stats[2] = 20*waveBonus;
 			Stats[3] = 2.5f;
 			Stats[4] = 4;
 			Stats[5] = 0;
@@ -560,9 +560,9 @@ public class BatAtack : MonoBehaviour {
 			Stats[7] = 4;
 		}
 		if (BatTypes == 3) {
-			Stats[0] = 900*multipliers;
-			Stats[1] = 120*multipliers;
-			Stats[2] = 30*multipliers;
+			Stats[0] = 900*waveBonus;
+			Stats[1] = 120*waveBonus;
+			Stats[2] = 30*waveBonus;
 			Stats[3] = 3;
 			Stats[4] = 4;
 			Stats[5] = 0;
@@ -570,9 +570,9 @@ public class BatAtack : MonoBehaviour {
 			Stats[7] = 4;
 		}
 		if (BatTypes == 4) {
-			Stats[0] = 950*multipliers;
-			Stats[1] = 120*multipliers;
-			Stats[2] = 35*multipliers;
+			Stats[0] = 950*waveBonus;
+			Stats[1] = 120*waveBonus;
+			Stats[2] = 35*waveBonus;
 			Stats[3] = 2.2f;
 			Stats[4] = 5;
 			Stats[5] = 0;

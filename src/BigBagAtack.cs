@@ -538,11 +538,11 @@ public class BigBagAtack : MonoBehaviour {
 		// Wave scaling rises in steps of five waves, since the remainder is taken off first. For
 		// example, waves 10 to 14 all give 1 + 10/100 = 1.1, so speed, health and damage are 10%
 		// higher there. Wave 4 still gives 1.0.
-		float PantySchot = 1 + ((wave.wavenum - (wave.wavenum % 5f)) / 100f);
+		float waveBonus = 1 + ((wave.wavenum - (wave.wavenum % 5f)) / 100f);
 		if (BigBagTypes == 1) {
-			Stats[0] = 1050 * PantySchot;
-			Stats[1] =  210 * PantySchot;
-			Stats[2] = 20 * PantySchot;
+			Stats[0] = 1050 * waveBonus;
+			Stats[1] =  210 * waveBonus;
+			Stats[2] = 20 * waveBonus;
 			Stats[3] = 1.5f;
 			Stats[4] = 6;
 			Stats[5] = 0;
@@ -550,9 +550,9 @@ public class BigBagAtack : MonoBehaviour {
 			Stats[7] = 3;
 		}
 		if (BigBagTypes == 2) {
-			Stats[0] = 1600 * PantySchot;
-			Stats[1] =  210 * PantySchot;
-			Stats[2] = 20 * PantySchot;
+			Stats[0] = 1600 * waveBonus;
+			Stats[1] =  210 * waveBonus;
+			Stats[2] = 20 * waveBonus;
 			Stats[3] = 1.2f;
 			Stats[4] = 6;
 			Stats[5] = 0;
@@ -560,9 +560,9 @@ public class BigBagAtack : MonoBehaviour {
 			Stats[7] = 3;
 		}
 		if (BigBagTypes == 3) {
-			Stats[0] = 950 * PantySchot;
-			Stats[1] =  320 * PantySchot;
-			Stats[2] = 30 * PantySchot;
+			Stats[0] = 950 * waveBonus;
+			Stats[1] =  320 * waveBonus;
+			Stats[2] = 30 * waveBonus;
 			Stats[3] = 1.5f;
 			Stats[4] = 6;
 			Stats[5] = 0;
@@ -570,9 +570,9 @@ public class BigBagAtack : MonoBehaviour {
 			Stats[7] = 3;
 		}
 		if (BigBagTypes == 4) {
-			Stats[0] = 1750 * PantySchot;
-			Stats[1] =  370 * PantySchot;
-			Stats[2] = 35 * PantySchot;
+			Stats[0] = 1750 * waveBonus;
+			Stats[1] =  370 * waveBonus;
+			Stats[2] = 35 * waveBonus;
 			Stats[3] = 1f;
 			Stats[4] = 7;
 			Stats[5] = 0;

@@ -751,14 +751,14 @@ public class BigBatAtack : MonoBehaviour
     public void Stat()
     {        
         // Stats scale only every fifth wave: the remainder is removed first, so waves 10 to 14 all
-        // give f = 1.1, and wave 25 gives 1.2.
-        float f = 1+(((wave.wavenum - wave.wavenum % 5f) / 100f));
+        // give waveBonus = 1.1, and wave 25 gives 1.2.
+        float waveBonus = 1+(((wave.wavenum - wave.wavenum % 5f) / 100f));
 
         if (BigBatTypes == 1)
         {
-            Stats[0] = 800 * f;
-            Stats[1] = 260 * f;
-            Stats[2] = 45 * f;
+            Stats[0] = 800 * waveBonus;
+            Stats[1] = 260 * waveBonus;
+            Stats[2] = 45 * waveBonus;
             Stats[3] = 4;
             Stats[4] = 7;
             Stats[5] = 0f;
@@ -767,9 +767,9 @@ public class BigBatAtack : MonoBehaviour
         }
         if (BigBatTypes == 2)
         {
-            Stats[0] = 1100 * f;
-            Stats[1] = 260 * f;
-            Stats[2] = 45 * f;
+            Stats[0] = 1100 * waveBonus;
+            Stats[1] = 260 * waveBonus;
+            Stats[2] = 45 * waveBonus;
             Stats[3] = 3;
             Stats[4] = 7;
             Stats[5] = 0f;
@@ -778,9 +778,9 @@ public class BigBatAtack : MonoBehaviour
         }
         if (BigBatTypes == 3)
         {
-            Stats[0] = 700 * f;
-            Stats[1] = 370 * f;
-            Stats[2] = 70 * f;
+            Stats[0] = 700 * waveBonus;
+            Stats[1] = 370 * waveBonus;
+            Stats[2] = 70 * waveBonus;
             Stats[3] = 4;
             Stats[4] = 7;
             Stats[5] = 0f;
@@ -789,9 +789,9 @@ public class BigBatAtack : MonoBehaviour
         }
         if (BigBatTypes == 4)
         {
-            Stats[0] = 1200 * f;
-            Stats[1] = 400 * f;
-            Stats[2] = 80 * f;
+            Stats[0] = 1200 * waveBonus;
+            Stats[1] = 400 * waveBonus;
+            Stats[2] = 80 * waveBonus;
             Stats[3] = 2.7f;
             Stats[4] = 8;
             Stats[5] = 0f;

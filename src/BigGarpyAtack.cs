@@ -606,9 +606,9 @@ public class BigGarpyAtack : MonoBehaviour {
 		}
 	}
 	public void Stat() {
-		// Health is not scaled by this factor; it goes up by 0.01 every five waves. Wave 12 gives
+		// No stat is scaled by this factor here; it goes up by 0.05 every five waves. Wave 12 gives
 		// 1 + (12 - 2) / 100 = 1.10.
-		float StatWave = 1 + ((wave.wavenum - (wave.wavenum % 5f)) / 100f);
+		float waveBonus = 1 + ((wave.wavenum - (wave.wavenum % 5f)) / 100f);
 		// Types outside 1 to 4 leave all stats at zero. That gives 0 hp, so the enemy dies on its
 		// first Update.
 		if (BigGarpyTypes == 1) {

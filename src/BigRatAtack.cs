@@ -670,15 +670,15 @@ public class BigRatAtack : MonoBehaviour
         }
     }
     public void Stat() {
-        // Stats scale by 1% per full block of five waves: wave 12 gives (12 - 2) / 100, so Stating
-        // = 1.1; waves 10 to 14 all share that value.
-        float Stating = 1 + ((wave.wavenum - wave.wavenum % 5f) / 100f);
+        // Stats scale by 5% per full block of five waves: wave 12 gives (12 - 2) / 100, so
+        // waveBonus = 1.1; waves 10 to 14 all share that value.
+        float waveBonus = 1 + ((wave.wavenum - wave.wavenum % 5f) / 100f);
             // BigRatTypes must be 1 to 4. Any other value leaves all stats at zero, so the rat
             // dies on its first frame and the modulo check divides by zero.
             if(BigRatTypes == 1){
-                Stats[0] = 1600 * Stating;//Speed
-                Stats[1] = 230 * Stating;//lifes
-                Stats[2] = 40 * Stating;//damage
+                Stats[0] = 1600 * waveBonus;//Speed
+                Stats[1] = 230 * waveBonus;//lifes
+                Stats[2] = 40 * waveBonus;//damage
                 Stats[3] = 2.5f;//Delay
                 // Stats[4] is the number of hits needed per kick, and Stats[7] is the starting
                 // stun timer in seconds.
@@ -688,9 +688,9 @@ public class BigRatAtack : MonoBehaviour
         Stats[7] = 4;//StanForce
                               }
             if(BigRatTypes == 2){
-                Stats[0] = 2800 * Stating;//Speed
-                Stats[1] = 230 * Stating;//lifes
-                Stats[2] = 40 * Stating;//damage
+                Stats[0] = 2800 * waveBonus;//Speed
+                Stats[1] = 230 * waveBonus;//lifes
+                Stats[2] = 40 * waveBonus;//damage
                 Stats[3] = 2f;//Delay
                 Stats[4] = 5; //GoblinAnger
         Stats[5] = 2000; //KickUp
@@ -698,9 +698,9 @@ public class BigRatAtack : MonoBehaviour
         Stats[7] = 4;//StanForce
                               }
             if(BigRatTypes == 3){
-                Stats[0] = 1500 * Stating;//Speed
-                Stats[1] = 340 * Stating;//lifes
-                Stats[2] = 60 * Stating;//damage
+                Stats[0] = 1500 * waveBonus;//Speed
+                Stats[1] = 340 * waveBonus;//lifes
+                Stats[2] = 60 * waveBonus;//damage
                 Stats[3] = 2.5f;//Delay
                 Stats[4] = 5; //GoblinAnger
         Stats[5] = 2500; //KickUp
@@ -708,9 +708,9 @@ public class BigRatAtack : MonoBehaviour
         Stats[7] = 4;//StanForce
                    }
         if(BigRatTypes == 4){
-            Stats[0] = 3000 * Stating;//Speed
-            Stats[1] = 440 * Stating;//lifes
-            Stats[2] = 70 * Stating;//damage
+            Stats[0] = 3000 * waveBonus;//Speed
+            Stats[1] = 440 * waveBonus;//lifes
+            Stats[2] = 70 * waveBonus;//damage
             Stats[3] = 1.8f;//Delay
             Stats[4] = 8; //GoblinAnger
         Stats[5] = 1750; //KickUp

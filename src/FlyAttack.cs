@@ -751,14 +751,14 @@ public class FlyAttack : MonoBehaviour {
     public void Stat()
     {
         // Difficulty rises in steps of five waves. For example, wave 12 gives (12 - 2) / 100 =
-        // 0.1, so coind is 1.1, and waves 10 to 14 share that value. Only speed, HP and damage
-        // scale with it.
-        float coind = 1 + (wave.wavenum-wave.wavenum%5) / 100f;
+        // 0.1, so waveBonus is 1.1, and waves 10 to 14 share that value. Only speed, HP and
+        // damage scale with it.
+        float waveBonus = 1 + (wave.wavenum-wave.wavenum%5) / 100f;
         if (FlyTypes == 1)
         {
-            Stats[0] = 1100 * coind;
-            Stats[1] = 150 * coind;
-            Stats[2] = 25 * coind;
+            Stats[0] = 1100 * waveBonus;
+            Stats[1] = 150 * waveBonus;
+            Stats[2] = 25 * waveBonus;
             Stats[3] = 1.5f;
             Stats[4] = 4;
             Stats[5] = 0;
@@ -767,9 +767,9 @@ public class FlyAttack : MonoBehaviour {
         }
         if (FlyTypes == 2)
         {
-            Stats[0] = 1700 * coind;
-            Stats[1] = 150 * coind;
-            Stats[2] = 25 * coind;
+            Stats[0] = 1700 * waveBonus;
+            Stats[1] = 150 * waveBonus;
+            Stats[2] = 25 * waveBonus;
             Stats[3] = 1f;
             Stats[4] = 4;
             Stats[5] = 0;
@@ -779,9 +779,9 @@ public class FlyAttack : MonoBehaviour {
 
         if (FlyTypes == 3)
         {
-            Stats[0] = 1000 * coind;
-            Stats[1] = 220 * coind;
-            Stats[2] = 40 * coind;
+            Stats[0] = 1000 * waveBonus;
+            Stats[1] = 220 * waveBonus;
+            Stats[2] = 40 * waveBonus;
             Stats[3] = 1.5f;
             Stats[4] = 4;
             Stats[5] = 0;
@@ -791,9 +791,9 @@ public class FlyAttack : MonoBehaviour {
 
         if (FlyTypes == 4)
         {
-            Stats[0] = 1900 * coind;
-            Stats[1] = 250 * coind;
-            Stats[2] = 45 * coind;
+            Stats[0] = 1900 * waveBonus;
+            Stats[1] = 250 * waveBonus;
+            Stats[2] = 45 * waveBonus;
             Stats[3] = 0.8f;
             Stats[4] = 5;
             Stats[5] = 0;

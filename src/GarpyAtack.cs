@@ -365,16 +365,16 @@ public class GarpyAtack : MonoBehaviour
     }
     public void Stat()
     {
-        // Stats grow 1% per completed block of five waves: wave 12 gives 12 - 2 = 10, so bonus =
-        // 1.10; waves 10 to 14 all share that value.
-        float bonus = 1+((wave.wavenum - wave.wavenum % 5f) / 100f);//Бонус увеличивающий хп и атаку с каждой 5 волной
+        // Stats grow 5% per completed block of five waves: wave 12 gives 12 - 2 = 10, so
+        // waveBonus = 1.10; waves 10 to 14 all share that value.
+        float waveBonus = 1+((wave.wavenum - wave.wavenum % 5f) / 100f);//Бонус увеличивающий хп и атаку с каждой 5 волной
         if (GarpyTypes == 1)
         {
-            Stats[0] = 800 * bonus; Stats[1] = 240 * bonus; Stats[2] = 15 * bonus; Stats[3] = 3; Stats[4] = 6; Stats[5] = 0; Stats[6] = 2250; Stats[7] = 3;
+            Stats[0] = 800 * waveBonus; Stats[1] = 240 * waveBonus; Stats[2] = 15 * waveBonus; Stats[3] = 3; Stats[4] = 6; Stats[5] = 0; Stats[6] = 2250; Stats[7] = 3;
             //         0-Скорость, 1-ХП, 2- Атака, 3- время ДО атаки, 4- Количество атак пробелом для полной атаки, 5-прыжок, 6-Отбрасывание, 7- Стан
         }
-        if (GarpyTypes == 2) { Stats[0] = 1250 * bonus; Stats[1] = 240 * bonus; Stats[2] = 15 * bonus; Stats[3] = 2.5f; Stats[4] = 6; Stats[5] = 0; Stats[6] = 1750; Stats[7] = 3; }
-        if (GarpyTypes == 3) { Stats[0] = 700 * bonus; Stats[1] = 380 * bonus; Stats[2] = 25 * bonus; Stats[3] = 3; Stats[4] = 6; Stats[5] = 0; Stats[6] = 2250; Stats[7] = 3; }//железные
-        if (GarpyTypes == 4) { Stats[0] = 1350 * bonus; Stats[1] = 420 * bonus; Stats[2] = 30 * bonus; Stats[3] = 2.2f; Stats[4] = 7; Stats[5] = 0; Stats[6] = 1500; Stats[7] = 2; }
+        if (GarpyTypes == 2) { Stats[0] = 1250 * waveBonus; Stats[1] = 240 * waveBonus; Stats[2] = 15 * waveBonus; Stats[3] = 2.5f; Stats[4] = 6; Stats[5] = 0; Stats[6] = 1750; Stats[7] = 3; }
+        if (GarpyTypes == 3) { Stats[0] = 700 * waveBonus; Stats[1] = 380 * waveBonus; Stats[2] = 25 * waveBonus; Stats[3] = 3; Stats[4] = 6; Stats[5] = 0; Stats[6] = 2250; Stats[7] = 3; }//железные
+        if (GarpyTypes == 4) { Stats[0] = 1350 * waveBonus; Stats[1] = 420 * waveBonus; Stats[2] = 30 * waveBonus; Stats[3] = 2.2f; Stats[4] = 7; Stats[5] = 0; Stats[6] = 1500; Stats[7] = 2; }
     }
 }

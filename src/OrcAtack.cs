@@ -762,12 +762,12 @@ using System;
             // Stat bonus rises by 5% every five waves: the remainder strips partial steps, so wave
             // 7 gives 1 + (7 - 2) / 100 = 1.05 and wave 10 gives 1.10. Waves 0 to 4 keep the base
             // values.
-            float multy = 1f + ((wave.wavenum - (wave.wavenum % 5f)) / 100f);
+            float waveBonus = 1f + ((wave.wavenum - (wave.wavenum % 5f)) / 100f);
             if (OrcTypes == 1)
             {
-                Stats[0] = 1400f * multy;
-                Stats[1] = 300f * multy;
-                Stats[2] = 25f * multy;
+                Stats[0] = 1400f * waveBonus;
+                Stats[1] = 300f * waveBonus;
+                Stats[2] = 25f * waveBonus;
                 Stats[3] = 3;
                 Stats[4] = 7;
                 Stats[5] = 2250f;
@@ -776,9 +776,9 @@ using System;
             }
             if (OrcTypes == 2)
             {
-                Stats[0] = 2400f * multy;
-                Stats[1] = 300f * multy;
-                Stats[2] = 25f * multy;
+                Stats[0] = 2400f * waveBonus;
+                Stats[1] = 300f * waveBonus;
+                Stats[2] = 25f * waveBonus;
                 Stats[3] = 2.5f;
                 Stats[4] = 7;
                 Stats[5] = 1750f;
@@ -787,9 +787,9 @@ using System;
             }
             if (OrcTypes == 3)
             {
-                Stats[0] = 1300f * multy;
-                Stats[1] = 480f * multy;
-                Stats[2] = 40f * multy;
+                Stats[0] = 1300f * waveBonus;
+                Stats[1] = 480f * waveBonus;
+                Stats[2] = 40f * waveBonus;
                 Stats[3] = 3;
                 Stats[4] = 7;
                 Stats[5] = 2250f;
@@ -798,9 +798,9 @@ using System;
             }
             if (OrcTypes == 4)
             {
-                Stats[0] = 2600f * multy;
-                Stats[1] = 520f * multy;
-                Stats[2] = 45f * multy;
+                Stats[0] = 2600f * waveBonus;
+                Stats[1] = 520f * waveBonus;
+                Stats[2] = 45f * waveBonus;
                 Stats[3] = 2;
                 Stats[4] = 8;
                 Stats[5] = 1250f;

@@ -747,14 +747,14 @@ public class SpiderAtack : MonoBehaviour
     public void Stat()
     {
         // The wave is rounded down to a multiple of 5 before scaling; if wavenum is an integer
-        // type the division by 100 is integer division, so k only steps up once every 100 waves
-        // (wave 99 gives 1, wave 100 gives 2).
-        float k = 1 + (wave.wavenum - wave.wavenum % 5)/100;
+        // type the division by 100 is integer division, so waveBonus only steps up once every 100
+        // waves (wave 99 gives 1, wave 100 gives 2).
+        float waveBonus = 1 + (wave.wavenum - wave.wavenum % 5)/100;
         if (BigSpiderTypes == 1)
         {
-            Stats[0] = (1200) * k;
-            Stats[1] = (380) * k;
-            Stats[2] = (40) * k;
+            Stats[0] = (1200) * waveBonus;
+            Stats[1] = (380) * waveBonus;
+            Stats[2] = (40) * waveBonus;
             Stats[3] = 4;
             Stats[4] = 7;
             Stats[5] = 1750;
@@ -766,9 +766,9 @@ public class SpiderAtack : MonoBehaviour
         }
         if (BigSpiderTypes == 2)
         {
-            Stats[0] = (1800) * k;
-            Stats[1] = (380) * k;
-            Stats[2] = (40) * k;
+            Stats[0] = (1800) * waveBonus;
+            Stats[1] = (380) * waveBonus;
+            Stats[2] = (40) * waveBonus;
             Stats[3] = 3;
             Stats[4] = 7;
             Stats[5] = 1250;
@@ -778,9 +778,9 @@ public class SpiderAtack : MonoBehaviour
 
         if (BigSpiderTypes == 3)
         {
-            Stats[0] = (1100) * k;
-            Stats[1] = (460) * k;
-            Stats[2] = (65) * k;
+            Stats[0] = (1100) * waveBonus;
+            Stats[1] = (460) * waveBonus;
+            Stats[2] = (65) * waveBonus;
             Stats[3] = 4;
             Stats[4] = 7;
             Stats[5] = 1750;
@@ -789,9 +789,9 @@ public class SpiderAtack : MonoBehaviour
         }
         if (BigSpiderTypes == 4)
         {
-            Stats[0] = (2000) * k;
-            Stats[1] = (490) * k;
-            Stats[2] = (75) * k;
+            Stats[0] = (2000) * waveBonus;
+            Stats[1] = (490) * waveBonus;
+            Stats[2] = (75) * waveBonus;
             Stats[3] = 2.5f;
             Stats[4] = 8;
             Stats[5] = 1000;

@@ -539,11 +539,11 @@ void Punch()
 			}
 		}
 	}public void Stat()
-	{float WaweBonus = 1 + ((wave.wavenum - wave.wavenum%5f)/100f);
+	{float waveBonus = 1 + ((wave.wavenum - wave.wavenum%5f)/100f);
 		if (WerWolfTypes == 1) {
-			Stats [0] = 1800 * WaweBonus;
-			Stats [1] = 200 * WaweBonus;
-			Stats [2] = 30 * WaweBonus;
+			Stats [0] = 1800 * waveBonus;
+			Stats [1] = 200 * waveBonus;
+			Stats [2] = 30 * waveBonus;
 			Stats [3] = 1.8f;
 			Stats [4] = 5;
 			Stats [5] = 2750;
@@ -551,9 +551,9 @@ void Punch()
 			Stats [7] = 4;
 		}
 		if (WerWolfTypes == 2) {
-			Stats [0] = 2600 * WaweBonus; ;
-			Stats [1] = 200 * WaweBonus; ;
-			Stats [2] = 30 * WaweBonus; ;
+			Stats [0] = 2600 * waveBonus; ;
+			Stats [1] = 200 * waveBonus; ;
+			Stats [2] = 30 * waveBonus; ;
 			Stats [3] = 1.8f;
 			Stats [4] = 5;
 			Stats [5] = 2250;
@@ -561,9 +561,9 @@ void Punch()
 			Stats [7] = 4;
 		}
 		if (WerWolfTypes == 3) {
-			Stats [0] = 1700 * WaweBonus; ;
-			Stats [1] = 320 * WaweBonus; ;
-			Stats [2] = 50 * WaweBonus; ;
+			Stats [0] = 1700 * waveBonus; ;
+			Stats [1] = 320 * waveBonus; ;
+			Stats [2] = 50 * waveBonus; ;
 			Stats [3] = 1.8f;
 			Stats [4] = 5;
 			Stats [5] = 2750;
@@ -571,9 +571,9 @@ void Punch()
 			Stats [7] = 4;
 		}
 		if (WerWolfTypes == 4) {
-			Stats [0] = 3000 * WaweBonus; ;
-			Stats [1] = 360 * WaweBonus; ;
-			Stats [2] = 60 * WaweBonus; ;
+			Stats [0] = 3000 * waveBonus; ;
+			Stats [1] = 360 * waveBonus; ;
+			Stats [2] = 60 * waveBonus; ;
 			Stats [3] = 1.5f;
 			Stats [4] = 5;
 			Stats [5] = 2000;

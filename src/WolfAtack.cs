@@ -563,16 +563,16 @@ public class WolfAtack : MonoBehaviour {
     float[] Stats = new float[8];
     public void Stat()
     {
-        // Koeff rises only every fifth wave, and only if wave.wavenum is a float; with an integer
-        // wavenum the division by 100 truncates and Koeff stays 1 until wave 100. As a float, wave
-        // 12 gives 1 + 10/100 = 1.1, so type 1 gets 110 hp.
-        float Koeff = 1 + ((wave.wavenum - wave.wavenum % 5) / 100);
+        // waveBonus rises only every fifth wave, and only if wave.wavenum is a float; with an
+        // integer wavenum the division by 100 truncates and waveBonus stays 1 until wave 100. As a
+        // float, wave 12 gives 1 + 10/100 = 1.1, so type 1 gets 110 hp.
+        float waveBonus = 1 + ((wave.wavenum - wave.wavenum % 5) / 100);
         // 0 - speed, 1 - hp, 2 - dmg, 3 - rr, 4 - kick, 5 - kickup, 6 - kickside, 7 - time
         if (WolfTypes == 1)
         {
-            Stats[0] = 2000 * Koeff;
-            Stats[1] = 100 * Koeff;
-            Stats[2] = 15 * Koeff;
+            Stats[0] = 2000 * waveBonus;
+            Stats[1] = 100 * waveBonus;
+            Stats[2] = 15 * waveBonus;
             Stats[3] = 2f;
             Stats[4] = 3;
             Stats[5] = 3625;
@@ -581,9 +581,9 @@ public class WolfAtack : MonoBehaviour {
         }
         if(WolfTypes == 2)
         {
-            Stats[0] = 3400 * Koeff;
-            Stats[1] = 100 * Koeff;
-            Stats[2] = 15 * Koeff;
+            Stats[0] = 3400 * waveBonus;
+            Stats[1] = 100 * waveBonus;
+            Stats[2] = 15 * waveBonus;
             Stats[3] = 1.5f;
             Stats[4] = 3;
             Stats[5] = 3000;
@@ -592,9 +592,9 @@ public class WolfAtack : MonoBehaviour {
         }
         if (WolfTypes == 3)
         {
-            Stats[0] = 1900 * Koeff;
-            Stats[1] = 160 * Koeff;
-            Stats[2] = 25 * Koeff;
+            Stats[0] = 1900 * waveBonus;
+            Stats[1] = 160 * waveBonus;
+            Stats[2] = 25 * waveBonus;
             Stats[3] = 2f;
             Stats[4] = 3;
             Stats[5] = 3625;
@@ -603,9 +603,9 @@ public class WolfAtack : MonoBehaviour {
         }
         if(WolfTypes == 4)
         {
-            Stats[0] = 3600 * Koeff;
-            Stats[1] = 210 * Koeff;
-            Stats[2] = 30 * Koeff;
+            Stats[0] = 3600 * waveBonus;
+            Stats[1] = 210 * waveBonus;
+            Stats[2] = 30 * waveBonus;
             Stats[3] = 1.8f;
             // Type 4 needs four hits per kick and recovers from stun in 1 s.
             Stats[4] = 4;

@@ -642,14 +642,14 @@ public class gobinatack : MonoBehaviour
     /// dies on its first Update.
     /// </summary>
     public void Stat() {
-        // Grows 1% per five waves, and only in steps of 5. Example: wave 12 gives 1 + (12 - 2)/100
+        // Grows 5% per five waves, and only in steps of 5. Example: wave 12 gives 1 + (12 - 2)/100
         // = 1.10, so type 1 has 176 HP; waves 10 to 14 all get the same value.
-        float Abuse = 1 + (wave.wavenum - wave.wavenum % 5) / 100;
+        float waveBonus = 1 + (wave.wavenum - wave.wavenum % 5) / 100;
         if (GoblinTypes == 1)
         {
-            Stats[0] = 1600 * Abuse;
-            Stats[1] = 160 * Abuse;
-            Stats[2] = 10 * Abuse;
+            Stats[0] = 1600 * waveBonus;
+            Stats[1] = 160 * waveBonus;
+            Stats[2] = 10 * waveBonus;
             Stats[3] = 2.5f;
             Stats[4] = 4;
             Stats[5] = 3250;
@@ -658,9 +658,9 @@ public class gobinatack : MonoBehaviour
         }
         if (GoblinTypes == 2)
         {
-            Stats[0] = 2500 * Abuse;
-            Stats[1] = 160 * Abuse;
-            Stats[2] = 10 * Abuse;
+            Stats[0] = 2500 * waveBonus;
+            Stats[1] = 160 * waveBonus;
+            Stats[2] = 10 * waveBonus;
             Stats[3] = 2f;
             Stats[4] = 4;
             Stats[5] = 2750;
@@ -669,9 +669,9 @@ public class gobinatack : MonoBehaviour
         }
         if (GoblinTypes == 3)
         {
-            Stats[0] = 1500 * Abuse;
-            Stats[1] = 280 * Abuse;
-            Stats[2] = 20 * Abuse;
+            Stats[0] = 1500 * waveBonus;
+            Stats[1] = 280 * waveBonus;
+            Stats[2] = 20 * waveBonus;
             Stats[3] = 2.5f;
             Stats[4] = 4;
             Stats[5] = 3250;
@@ -680,9 +680,9 @@ public class gobinatack : MonoBehaviour
         }
         if (GoblinTypes == 4)
         {
-            Stats[0] = 2800*Abuse;
-            Stats[1] = 330*Abuse;
-            Stats[2] = 25 * Abuse;
+            Stats[0] = 2800*waveBonus;
+            Stats[1] = 330*waveBonus;
+            Stats[2] = 25 * waveBonus;
             Stats[3] = 1.8f;
             Stats[4] = 5;
             Stats[5] = 2500;

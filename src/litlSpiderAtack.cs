@@ -626,13 +626,13 @@ public class litlSpiderAtack : MonoBehaviour {
     public void Stat()
     {
         // HP, speed and damage grow by 5% each five waves. Wave 13 gives 13 - 3 = 10, so the
-        // scaler is 1.10. Waves 10 to 14 share that value.
-        float scaler = 1 + (wave.wavenum - wave.wavenum % 5f) / 100f;
+        // waveBonus is 1.10. Waves 10 to 14 share that value.
+        float waveBonus = 1 + (wave.wavenum - wave.wavenum % 5f) / 100f;
         if (SpiderTypes == 1)
         {
-            Stats[0] = 1300 * scaler;
-            Stats[1] = 210 * scaler;
-            Stats[2] = 15 * scaler;
+            Stats[0] = 1300 * waveBonus;
+            Stats[1] = 210 * waveBonus;
+            Stats[2] = 15 * waveBonus;
             Stats[3] = 3;
             Stats[4] = 7;
             Stats[5] = 2750;
@@ -641,9 +641,9 @@ public class litlSpiderAtack : MonoBehaviour {
         }
         if (SpiderTypes == 2)
         {
-            Stats[0] = 2100 * scaler;
-            Stats[1] = 210 * scaler;
-            Stats[2] = 15 * scaler;
+            Stats[0] = 2100 * waveBonus;
+            Stats[1] = 210 * waveBonus;
+            Stats[2] = 15 * waveBonus;
             Stats[3] = 2;
             Stats[4] = 7;
             Stats[5] = 2250;
@@ -652,9 +652,9 @@ public class litlSpiderAtack : MonoBehaviour {
         }
         if (SpiderTypes == 3)
         {
-            Stats[0] = 1200 * scaler;
-            Stats[1] = 320 * scaler;
-            Stats[2] = 25 * scaler;
+            Stats[0] = 1200 * waveBonus;
+            Stats[1] = 320 * waveBonus;
+            Stats[2] = 25 * waveBonus;
             Stats[3] = 3;
             Stats[4] = 7;
             Stats[5] = 2750;
@@ -663,9 +663,9 @@ public class litlSpiderAtack : MonoBehaviour {
         }
         if (SpiderTypes == 4)
         {
-            Stats[0] = 2300 * scaler;
-            Stats[1] = 360 * scaler;
-            Stats[2] = 30 * scaler;
+            Stats[0] = 2300 * waveBonus;
+            Stats[1] = 360 * waveBonus;
+            Stats[2] = 30 * waveBonus;
             Stats[3] = 1.8f;
             Stats[4] = 8;
             Stats[5] = 2000;

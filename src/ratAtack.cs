@@ -747,17 +747,17 @@ public class ratAtack : MonoBehaviour
     }
 
     /// <summary>
-    /// Base stats per type; mod adds 1% per full five waves: wave 12 gives 1 + 10/100 = 1.10. Types
-    /// outside 1-4 keep all zeros.
+    /// Base stats per type; waveBonus adds 5% per full five waves: wave 12 gives 1 + 10/100 =
+    /// 1.10. Types outside 1-4 keep all zeros.
     /// </summary>
     public void Stat()
     {
-        float mod = 1 + (wave.wavenum - (wave.wavenum % 5f))/100f;
+        float waveBonus = 1 + (wave.wavenum - (wave.wavenum % 5f))/100f;
         if (RatTypes == 1)
         {
-            Stats[0] = 1800 * mod;
-            Stats[1] = 140 * mod;
-            Stats[2] = 20 * mod;
+            Stats[0] = 1800 * waveBonus;
+            Stats[1] = 140 * waveBonus;
+            Stats[2] = 20 * waveBonus;
             Stats[3] = 3;
             Stats[4] = 4;
             Stats[5] = 3750;
@@ -766,9 +766,9 @@ public class ratAtack : MonoBehaviour
         }
         if (RatTypes == 2)
         {
-            Stats[0] = 3100 * mod;
-            Stats[1] = 140 * mod;
-            Stats[2] = 20 * mod;
+            Stats[0] = 3100 * waveBonus;
+            Stats[1] = 140 * waveBonus;
+            Stats[2] = 20 * waveBonus;
             Stats[3] = 2.2f;
             Stats[4] = 4;
             Stats[5] = 3000;
@@ -777,9 +777,9 @@ public class ratAtack : MonoBehaviour
         }
         if (RatTypes == 3)
         {
-            Stats[0] = 1700 * mod;
-            Stats[1] = 240 * mod;
-            Stats[2] = 35 * mod;
+            Stats[0] = 1700 * waveBonus;
+            Stats[1] = 240 * waveBonus;
+            Stats[2] = 35 * waveBonus;
             Stats[3] = 3f;
             Stats[4] = 4;
             Stats[5] = 3750;
@@ -788,9 +788,9 @@ public class ratAtack : MonoBehaviour
         }
         if (RatTypes == 4)
         {
-            Stats[0] = 3100 * mod;
-            Stats[1] = 290 * mod;
-            Stats[2] = 40 * mod;
+            Stats[0] = 3100 * waveBonus;
+            Stats[1] = 290 * waveBonus;
+            Stats[2] = 40 * waveBonus;
             Stats[3] = 2f;
             Stats[4] = 5;
             Stats[5] = 250;

@@ -77,7 +77,6 @@ public class HeroAtack : MonoBehaviour
 
     void Start()
     {
-        Rigidbody HeroRB = Hero.GetComponent<Rigidbody>();
     }
 
     void _Shoot1()
@@ -344,7 +343,6 @@ public class HeroAtack : MonoBehaviour
         if (SpellColldown[2] <= 0)
         {
             FIREE.Play();
-            bool scrolled = false;
             inventory.ScrollRR[2] = 40 + (inventory.UpDur[6] * 10);
             inventory.ScrollDamage[2] = 50 + (inventory.UpBonus[6] * 10);
             SpellColldown[2] = 10;
@@ -354,11 +352,7 @@ public class HeroAtack : MonoBehaviour
             if (inventory.ScrollUse[2] > 0)
             {
                 ScrollsBox[2].enabled = true;
-                if (scrolled == false)
-                {
-                    Scrolls[2].Play("ScrollFireBreath");
-                    scrolled = true;
-                }
+                Scrolls[2].Play("ScrollFireBreath");
 
                 inventory.ScrollUse[2]--;
             }

@@ -122,7 +122,7 @@ public class PlayerActions : MonoBehaviour
 		TR = GetComponent<Transform>();
 		// Facing is taken from the sign of scale.x, because WalkLeft and WalkRight flip that sign
 		// to turn the hero.
-		_directionState = ((!(base.transform.localScale.x > 0f)) ? DirectionState.Left : DirectionState.Right);
+		_directionState = (transform.localScale.x > 0f) ? DirectionState.Right : DirectionState.Left;
 		HA.Play();
 	}
 
@@ -188,11 +188,11 @@ public class PlayerActions : MonoBehaviour
 		{
 			// Going through a door mirrors x and moves 120 units up or down, about the spacing
 			// between the floor heights used by Floar1 to Floar4.
-			TR.localPosition = new Vector3(0f - TR.localPosition.x, TR.localPosition.y + 120f, TR.localPosition.z);
+			TR.localPosition = new Vector3(-TR.localPosition.x, TR.localPosition.y + 120f, TR.localPosition.z);
 		}
 		if (doorSL)
 		{
-			TR.localPosition = new Vector3(0f - TR.localPosition.x, TR.localPosition.y - 120f, TR.localPosition.z);
+			TR.localPosition = new Vector3(-TR.localPosition.x, TR.localPosition.y - 120f, TR.localPosition.z);
 		}
 	}
 
@@ -552,7 +552,7 @@ public class PlayerActions : MonoBehaviour
 			_moveState = MoveState.Walk;
 			if (_directionState == DirectionState.Left)
 			{
-				TR.localScale = new Vector3(0f - TR.localScale.x, TR.localScale.y, TR.localScale.z);
+				TR.localScale = new Vector3(-TR.localScale.x, TR.localScale.y, TR.localScale.z);
 				_directionState = DirectionState.Right;
 			}
 		}
@@ -565,7 +565,7 @@ public class PlayerActions : MonoBehaviour
 			_moveState = MoveState.Walk;
 			if (_directionState == DirectionState.Right)
 			{
-				TR.localScale = new Vector3(0f - TR.localScale.x, TR.localScale.y, TR.localScale.z);
+				TR.localScale = new Vector3(-TR.localScale.x, TR.localScale.y, TR.localScale.z);
 				_directionState = DirectionState.Left;
 			}
 		}

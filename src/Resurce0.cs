@@ -23,7 +23,7 @@ public class Resurce0 : MonoBehaviour
 		if (other.gameObject.name == "Hero")
 		{
 			inventory.Resurs[0] += Random.Range(5, 10);
-			Object.Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 	}
 

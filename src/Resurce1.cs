@@ -22,7 +22,7 @@ public class Resurce1 : MonoBehaviour
 		if (other.gameObject.name == "Hero")
 		{
 			inventory.Resurs[1] += Random.Range(5, 10);
-			Object.Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 	}
 

@@ -22,7 +22,7 @@ public class Resurce2 : MonoBehaviour
 		if (other.gameObject.name == "Hero")
 		{
 			inventory.Resurs[2] += Random.Range(5, 10);
-			Object.Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 	}
 

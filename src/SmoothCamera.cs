@@ -15,10 +15,10 @@ public class SmoothCamera : MonoBehaviour
 			// Keeps the target, aimed 0.75 above its pivot, at the horizontal centre of the view
 			// while keeping its current screen height. SmoothDamp eases the move over about
 			// dampTime seconds.
-			Vector3 vector = GetComponent<Camera>().WorldToViewportPoint(new Vector3(target.position.x, target.position.y + 0.75f, target.position.z));
-			Vector3 vector2 = new Vector3(target.position.x, target.position.y + 0.75f, target.position.z) - GetComponent<Camera>().ViewportToWorldPoint(new Vector3(0.5f, vector.y, vector.z));
-			Vector3 vector3 = base.transform.position + vector2;
-			base.transform.position = Vector3.SmoothDamp(base.transform.position, vector3, ref velocity, dampTime);
+			Vector3 point = GetComponent<Camera>().WorldToViewportPoint(new Vector3(target.position.x, target.position.y + 0.75f, target.position.z));
+			Vector3 delta = new Vector3(target.position.x, target.position.y + 0.75f, target.position.z) - GetComponent<Camera>().ViewportToWorldPoint(new Vector3(0.5f, point.y, point.z));
+			Vector3 destination = transform.position + delta;
+			transform.position = Vector3.SmoothDamp(transform.position, destination, ref velocity, dampTime);
 		}
 	}
 }

@@ -14,10 +14,10 @@ public class SmoothCameraInTower : MonoBehaviour
 		{
 			// Same as SmoothCamera but locks the target a quarter of the way up the screen and
 			// keeps its current x, so in the tower the camera follows only vertically.
-			Vector3 vector = GetComponent<Camera>().WorldToViewportPoint(new Vector3(target.position.x, target.position.y + 0.75f, target.position.z));
-			Vector3 vector2 = new Vector3(target.position.x, target.position.y + 0.75f, target.position.z) - GetComponent<Camera>().ViewportToWorldPoint(new Vector3(vector.x, 0.25f, vector.z));
-			Vector3 vector3 = base.transform.position + vector2;
-			base.transform.position = Vector3.SmoothDamp(base.transform.position, vector3, ref velocity, dampTime);
+			Vector3 point = GetComponent<Camera>().WorldToViewportPoint(new Vector3(target.position.x, target.position.y + 0.75f, target.position.z));
+			Vector3 delta = new Vector3(target.position.x, target.position.y + 0.75f, target.position.z) - GetComponent<Camera>().ViewportToWorldPoint(new Vector3(point.x, 0.25f, point.z));
+			Vector3 destination = transform.position + delta;
+			transform.position = Vector3.SmoothDamp(transform.position, destination, ref velocity, dampTime);
 		}
 	}
 }

@@ -746,9 +746,8 @@ public class SpiderAtack : MonoBehaviour
 
     public void Stat()
     {
-        // The wave is rounded down to a multiple of 5 before scaling; if wavenum is an integer
-        // type the division by 100 is integer division, so waveBonus only steps up once every 100
-        // waves (wave 99 gives 1, wave 100 gives 2).
+        // The wave is rounded down to a multiple of 5 before scaling, so waves 10 to 14 all give
+        // waveBonus = 1.1.
         float waveBonus = 1 + (wave.wavenum - wave.wavenum % 5)/100;
         if (BigSpiderTypes == 1)
         {

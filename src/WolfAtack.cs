@@ -563,9 +563,8 @@ public class WolfAtack : MonoBehaviour {
     float[] Stats = new float[8];
     public void Stat()
     {
-        // waveBonus rises only every fifth wave, and only if wave.wavenum is a float; with an
-        // integer wavenum the division by 100 truncates and waveBonus stays 1 until wave 100. As a
-        // float, wave 12 gives 1 + 10/100 = 1.1, so type 1 gets 110 hp.
+        // waveBonus rises only every fifth wave: wave 12 gives 1 + 10/100 = 1.1, so type 1 gets
+        // 110 hp.
         float waveBonus = 1 + ((wave.wavenum - wave.wavenum % 5) / 100);
         // 0 - speed, 1 - hp, 2 - dmg, 3 - rr, 4 - kick, 5 - kickup, 6 - kickside, 7 - time
         if (WolfTypes == 1)

@@ -75,10 +75,6 @@ public class HeroAtack : MonoBehaviour
 
     public Sprite[] ButtonImages = new Sprite[5];
 
-    void Start()
-    {
-    }
-
     void _Shoot1()
     {
         Shoot1.enabled = true;
